@@ -68,6 +68,7 @@ namespace CAN_Logger_Utility
         {
             // Modal, so the main form is blocked until the About box closes.
             frmAbout frmAbout = new frmAbout();
+            frmAbout.Owner = this;
             frmAbout.ShowDialog();
         }
 
@@ -171,15 +172,15 @@ namespace CAN_Logger_Utility
                                 case "No":
                                     dgvRxCAN1.Columns[j].MinimumWidth = 80;
                                     dgvRxCAN1.Columns[j].FillWeight = 80;
-                                    // Width is below MinimumWidth here, so the column actually
-                                    // displays at 80. The same holds for Type, where 80 is below
-                                    // 100.
-                                    dgvRxCAN1.Columns[j].Width = 60;
+                                    // Width starts at MinimumWidth, the narrowest the column
+                                    // may be (80 here, 100 for Type); a smaller Width throws
+                                    // under Mono.
+                                    dgvRxCAN1.Columns[j].Width = 80;
                                     break;
                                 case "Type":
                                     dgvRxCAN1.Columns[j].MinimumWidth = 100;
                                     dgvRxCAN1.Columns[j].FillWeight = 100;
-                                    dgvRxCAN1.Columns[j].Width = 80;
+                                    dgvRxCAN1.Columns[j].Width = 100;
                                     break;
                                 case "Fid":
                                     dgvRxCAN1.Columns[j].MinimumWidth = 80;
@@ -242,12 +243,12 @@ namespace CAN_Logger_Utility
                                 case "No":
                                     dgvRxCAN2.Columns[j].MinimumWidth = 80;
                                     dgvRxCAN2.Columns[j].FillWeight = 80;
-                                    dgvRxCAN2.Columns[j].Width = 60;
+                                    dgvRxCAN2.Columns[j].Width = 80;
                                     break;
                                 case "Type":
                                     dgvRxCAN2.Columns[j].MinimumWidth = 100;
                                     dgvRxCAN2.Columns[j].FillWeight = 100;
-                                    dgvRxCAN2.Columns[j].Width = 80;
+                                    dgvRxCAN2.Columns[j].Width = 100;
                                     break;
                                 case "Fid":
                                     dgvRxCAN2.Columns[j].MinimumWidth = 80;

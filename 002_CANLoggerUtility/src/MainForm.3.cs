@@ -5,7 +5,7 @@ using System.Threading;
 using System.IO;
 using System.IO.Ports;
 using System.Windows.Forms;
-using lanvalio.CAN_DL;
+using CAN_DL_Net;
 using System.Timers;
 
 namespace CAN_Logger_Utility
@@ -566,7 +566,7 @@ namespace CAN_Logger_Utility
         /// <param name="e"></param>
         private void tspbtnRxCAN1_Apply_Click(object sender, EventArgs e)
         {
-            if (MConnMode == (byte)USBConnMode.CANLogger_Normalmode)
+            if (MConnMode == (byte)CONNMODE.OFFLINE)
             {
 
                 // The filter text is read when the thread starts, not when it is created.
@@ -577,7 +577,7 @@ namespace CAN_Logger_Utility
                 Thread_C1Rx_RFileToDGV.Start();
                 
             }
-            else if (MConnMode == (byte)USBConnMode.CANLogger_SDFiletmode)
+            else if (MConnMode == (byte)CONNMODE.ONLINE)
             {
                 tsppbrRxCAN1_PBar.Visible = true;
                 SetCANRxToolspPB_Style(1, ProgressBarStyle.Marquee);
@@ -591,11 +591,11 @@ namespace CAN_Logger_Utility
         }
 
         /// <summary>
-        /// CAN2 reacts only in SD-file mode.
+        /// CAN2 exists only online, so it reacts only in online mode.
         /// </summary>
         private void tspbtnRxCAN2_Apply_Click(object sender, EventArgs e)
         {
-            if (MConnMode == (byte)USBConnMode.CANLogger_SDFiletmode)
+            if (MConnMode == (byte)CONNMODE.ONLINE)
             {
                 tsppbrRxCAN2_PBar.Visible = true;
                 SetCANRxToolspPB_Style(2, ProgressBarStyle.Marquee);
@@ -678,7 +678,7 @@ namespace CAN_Logger_Utility
             if (txtCANTx1_FID.Text != "")
             {
                 uint uiIDValue = Convert.ToUInt32(txtCANTx1_FID.Text, 16);
-                if (cboCANTx1_Fmode.SelectedIndex == (byte)CAN_Mode.Mode_20A)
+                if (cboCANTx1_Fmode.SelectedIndex == (byte)AdvModeFmode.STANDARD)
                 {
                     if (uiIDValue > 0x7FF)
                     {
@@ -706,7 +706,7 @@ namespace CAN_Logger_Utility
             if (txtCANTx2_FID.Text != "")
             {
                 uint uiIDValue = Convert.ToUInt32(txtCANTx2_FID.Text, 16);
-                if (cboCANTx2_Fmode.SelectedIndex == (byte)CAN_Mode.Mode_20A)
+                if (cboCANTx2_Fmode.SelectedIndex == (byte)AdvModeFmode.STANDARD)
                 {
                     if (uiIDValue > 0x7FF)
                     {
@@ -754,7 +754,7 @@ namespace CAN_Logger_Utility
             // "00000000".
             if (txtCANTx1_FID.Text == "")
             {
-                if (cboCANTx1_Fmode.SelectedIndex == (byte)CAN_Mode.Mode_20A)
+                if (cboCANTx1_Fmode.SelectedIndex == (byte)AdvModeFmode.STANDARD)
                 {
                     txtCANTx1_FID.Text = txtCANTx1_FID.Text.PadLeft(3, '0');
                 }
@@ -769,7 +769,7 @@ namespace CAN_Logger_Utility
         {
             if (txtCANTx2_FID.Text == "")
             {
-                if (cboCANTx2_Fmode.SelectedIndex == (byte)CAN_Mode.Mode_20A)
+                if (cboCANTx2_Fmode.SelectedIndex == (byte)AdvModeFmode.STANDARD)
                 {
                     txtCANTx2_FID.Text = txtCANTx2_FID.Text.PadLeft(3, '0');
                 }
@@ -784,7 +784,7 @@ namespace CAN_Logger_Utility
         {
             // Data bytes can be edited only for data frames. For any other frame type all eight
             // boxes are disabled.
-            if (cboCANTx1_Ftype.SelectedIndex == (byte)CAN_Ftype.Frame_Data)
+            if (cboCANTx1_Ftype.SelectedIndex == (byte)AdvModeFtype.DATA)
             {
                 txtCANTx1_Fdata0.Enabled = true;
                 txtCANTx1_Fdata1.Enabled = true;
@@ -810,7 +810,7 @@ namespace CAN_Logger_Utility
 
         private void cboCANTx2_Ftype_SelectedIndexChanged(object sender, EventArgs e)
         {
-            if (cboCANTx2_Ftype.SelectedIndex == (byte)CAN_Ftype.Frame_Data)
+            if (cboCANTx2_Ftype.SelectedIndex == (byte)AdvModeFtype.DATA)
             {
                 txtCANTx2_Fdata0.Enabled = true;
                 txtCANTx2_Fdata1.Enabled = true;
@@ -838,7 +838,7 @@ namespace CAN_Logger_Utility
         {
             // Switching the format pads the ID to 3 or 8 hex digits and limits the box to that
             // length.
-            if (cboCANTx1_Fmode.SelectedIndex == (byte)CAN_Mode.Mode_20A)
+            if (cboCANTx1_Fmode.SelectedIndex == (byte)AdvModeFmode.STANDARD)
             {
                 txtCANTx1_FID.Text = txtCANTx1_FID.Text.PadLeft(3, '0');
                 txtCANTx1_FID.MaxLength = 3;
@@ -852,7 +852,7 @@ namespace CAN_Logger_Utility
 
         private void cboCANTx2_Fmode_SelectedIndexChanged(object sender, EventArgs e)
         {
-            if (cboCANTx2_Fmode.SelectedIndex == (byte)CAN_Mode.Mode_20A)
+            if (cboCANTx2_Fmode.SelectedIndex == (byte)AdvModeFmode.STANDARD)
             {
                 txtCANTx2_FID.Text = txtCANTx2_FID.Text.PadLeft(3, '0');
                 txtCANTx2_FID.MaxLength = 3;
@@ -869,7 +869,7 @@ namespace CAN_Logger_Utility
             // Data length changes take effect only for data frames. The first DLC boxes are
             // enabled and the rest disabled. An index outside 0 to 8 leaves the boxes as they
             // were.
-            if (cboCANTx1_Ftype.SelectedIndex == (byte)CAN_Ftype.Frame_Data)
+            if (cboCANTx1_Ftype.SelectedIndex == (byte)AdvModeFtype.DATA)
             {
                 switch (cboCANTx1_Fdlc.SelectedIndex)
                 {

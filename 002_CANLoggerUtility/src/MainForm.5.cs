@@ -116,7 +116,7 @@ namespace CAN_Logger_Utility
                         #region Initialize variables and form
                         // The form is switched to online mode before InitMainForm, which takes the
                         // connection mode as an argument.
-                        MConnMode = (byte)ConnModeDef.CONN_MODE_ONLINE;
+                        MConnMode = (byte)CONNMODE.ONLINE;
 
                         // Form control
                         tspbtnListDevice_Refresh.Enabled = false;

@@ -1,7 +1,7 @@
 using System.Windows.Forms;
 using System.Drawing;
 
-using CAN_DL_x86;
+using CAN_DL_Net;
 
 namespace CAN_Logger_Utility
 {
@@ -67,35 +67,34 @@ namespace CAN_Logger_Utility
         STANDARD = 0,
         EXTENDED = 1,
     };
+    /// <summary>
+    /// Data length code of a classic CAN frame, 0 to 8 bytes, in the order of the length lists.
+    /// </summary>
+    enum CAN_DLC : byte
+    {
+        DLC_0 = 0,
+        DLC_1,
+        DLC_2,
+        DLC_3,
+        DLC_4,
+        DLC_5,
+        DLC_6,
+        DLC_7,
+        DLC_8,
+    };
     public partial class MainForm : Form
     {
         /*******************************************************************************
         * Definitions
         *******************************************************************************/
         /* Public types */
-        public delegate void SetCANRxToolspTxtLblCallback(byte CANPort, string txtstr, string lblstr);
         /// <summary>
         /// Each callback names the port as a byte so one method can serve both grids and tool
         /// strips, picking controls by CAN1 or CAN2.
         /// </summary>
-        public delegate void SetbtnCANSTxtImageCallback(byte CANPort, string txtstr, Bitmap image);
-        public delegate void SetlblCANSTxtCallback(byte CANPort, string txtRxstr, string txtTxstr);
-        public delegate void SetButtonEnableCallback(Button btn, bool enstatus);
-        public delegate void SetButtonImageCallback(Button btn, Bitmap image);
-        public delegate void SetDGVValueCallback(DataGridView dgv, int Ridx, int Cidx, string str);
         public delegate void SetCANRxDGVInitializeCallback(byte CANPort, bool RealTimeMode);
-        public delegate void SetCANRxDGVDataSourceCallback(byte CANPort, object DataSource);
         public delegate void SetCANRxDGVRowCountCallback(byte CANPort, int RowCount);
-        public delegate void SetCANRxDGVVisibleCallback(byte CANPort, bool status);
         public delegate void ClearCANRxDGVColumnCallback(byte CANPort);
         public delegate void ClearCANRxDGVRowCallback(byte CANPort);
-        public delegate void AddCANRxDGVRowsCallback(byte CANPort, object[] rowdata);
-        public delegate void SetCANRxDGVSBarEnableCallback(byte CANPort, bool status);
-        public delegate void SetCANRxToolspBtnOpenEnableCallback(byte CANPort, bool status);
-        public delegate void SetCANRxToolspBtnApplyEnableCallback(byte CANPort, bool status);
-        public delegate void SetCANRxToolspPBStyleCallback(byte CANPort, ProgressBarStyle style);
-        public delegate void SetCANRxToolspPBVisibleCallback(byte CANPort, bool status);
-        public delegate void SetCANRxToolspPBMaximumCallback(byte CANPort, int value);
-        public delegate void SetCANRxToolspPBValueCallback(byte CANPort, int value);
     }
 }
