@@ -266,6 +266,7 @@ namespace CAN_Logger_Utility
                 // Add sets bNewDeviceFlag to 0 and Edit sets it to 1; this is the only difference
                 // before the same dialog is shown.
                 this.bNewDeviceFlag = 0;
+                this.bCurrCANPort = 0;
                 this.bDeviceModify = 0;
                 // 若仍有栏位可写下去，则引发该表单
                 FrmTxAdvMode = new FrmTxAdvMode();
@@ -344,6 +345,7 @@ namespace CAN_Logger_Utility
             if (CurrCAN2TxAdvModeNum + 1 < 20)
             {
                 this.bNewDeviceFlag = 0;
+                this.bCurrCANPort = 1;
                 this.bDeviceModify = 0;
                 // 若仍有栏位可写下去，则引发该表单
                 FrmTxAdvMode = new FrmTxAdvMode();
@@ -407,6 +409,7 @@ namespace CAN_Logger_Utility
             if (CurrCAN1TxAdvModeNum > 0)
             {
                 this.bNewDeviceFlag = 1;
+                this.bCurrCANPort = 0;
                 this.bDeviceModify = 0;
                 FrmTxAdvMode = new FrmTxAdvMode();
                 FrmTxAdvMode.Owner = this;
@@ -478,6 +481,7 @@ namespace CAN_Logger_Utility
             if (CurrCAN2TxAdvModeNum > 0)
             {
                 this.bNewDeviceFlag = 1;
+                this.bCurrCANPort = 1;
                 this.bDeviceModify = 0;
                 FrmTxAdvMode = new FrmTxAdvMode();
                 FrmTxAdvMode.Owner = this;

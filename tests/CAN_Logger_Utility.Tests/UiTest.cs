@@ -75,14 +75,14 @@ namespace CAN_Logger_Utility.Tests
 
         static IEnumerable<ToolStripItem> ToolStripItems(Control root)
         {
-            var strips = root.Controls.Cast<Control>().SelectMany(c => ToolStrips(c));
-            return strips.SelectMany(s => Items(s.Items.Cast<ToolStripItem>()));
+            var strips = root.Controls.Cast<Control>().ToArray().SelectMany(ToolStrips).ToArray();
+            return strips.SelectMany(s => Items(s.Items.Cast<ToolStripItem>().ToArray()));
         }
 
         static IEnumerable<ToolStrip> ToolStrips(Control c)
         {
             var own = c is ToolStrip ? new[] { (ToolStrip)c } : new ToolStrip[0];
-            return own.Concat(c.Controls.Cast<Control>().SelectMany(ToolStrips));
+            return own.Concat(c.Controls.Cast<Control>().ToArray().SelectMany(ToolStrips));
         }
 
         static IEnumerable<ToolStripItem> Items(IEnumerable<ToolStripItem> items)
@@ -92,16 +92,21 @@ namespace CAN_Logger_Utility.Tests
                 yield return item;
                 var dropDown = item as ToolStripDropDownItem;
                 if (dropDown != null)
-                    foreach (ToolStripItem sub in Items(dropDown.DropDownItems.Cast<ToolStripItem>()))
+                    foreach (ToolStripItem sub in Items(dropDown.DropDownItems.Cast<ToolStripItem>().ToArray()))
                         yield return sub;
             }
         }
 
+        /// <summary>Clicks a button or tool strip item, bringing its tab page to the front first.</summary>
         protected void Click(string name, Control root = null)
         {
             object target = Find<object>(name, root);
-            if (target is ToolStripItem)
-                ((ToolStripItem)target).PerformClick();
+            var item = target as ToolStripItem;
+            for (Control c = item != null ? item.Owner : (Control)target; c != null; c = c.Parent)
+                if (c is TabPage && c.Parent != null)
+                    ((TabControl)c.Parent).SelectedTab = (TabPage)c;
+            if (item != null)
+                item.PerformClick();
             else
                 ((Button)target).PerformClick();
         }
@@ -195,6 +200,24 @@ namespace CAN_Logger_Utility.Tests
         protected static string[] Row(DataGridView grid, int index)
         {
             return grid.Rows[index].Cells.Cast<DataGridViewCell>().Select(c => Convert.ToString(c.Value)).ToArray();
+        }
+
+        /// <summary>A left click in the middle of a grid cell, through the grid's own mouse handling.</summary>
+        protected static void ClickCell(DataGridView grid, int row, int column)
+        {
+            System.Drawing.Rectangle cell = grid.GetCellDisplayRectangle(column, row, false);
+            var args = new MouseEventArgs(MouseButtons.Left, 1, cell.X + cell.Width / 2, cell.Y + cell.Height / 2, 0);
+            Raise(grid, "OnMouseDown", args);
+            Raise(grid, "OnMouseUp", args);
+            Raise(grid, "OnMouseClick", args);
+            Pump(50);
+        }
+
+        /// <summary>Raises a control's event (KeyPress, Leave, ...) as its On... method does.</summary>
+        protected static void Raise(Control control, string onEvent, EventArgs args)
+        {
+            MethodInfo method = control.GetType().GetMethod(onEvent, AnyInstance, null, new[] { args.GetType() }, null);
+            method.Invoke(control, new object[] { args });
         }
 
         /// <summary>Selects a row of the device list as a click on it would.</summary>
