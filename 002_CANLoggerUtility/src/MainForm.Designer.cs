@@ -913,6 +913,8 @@ namespace CAN_Logger_Utility
             this.tsptxtRxCAN1_Filter.AutoSize = false;
             this.tsptxtRxCAN1_Filter.Name = "tsptxtRxCAN1_Filter";
             this.tsptxtRxCAN1_Filter.Size = new System.Drawing.Size(150, 25);
+            // Mono sizes a tool strip text box by its text: the box keeps at least this width.
+            this.tsptxtRxCAN1_Filter.TextBox.MinimumSize = new System.Drawing.Size(150, 0);
             // 
             // tspbtnRxCAN1_Apply
             // 
@@ -953,6 +955,8 @@ namespace CAN_Logger_Utility
             this.txptxtRxCAN1_Page.AutoSize = false;
             this.txptxtRxCAN1_Page.Name = "txptxtRxCAN1_Page";
             this.txptxtRxCAN1_Page.Size = new System.Drawing.Size(40, 25);
+            // Mono sizes a tool strip text box by its text: the box keeps at least this width.
+            this.txptxtRxCAN1_Page.TextBox.MinimumSize = new System.Drawing.Size(40, 0);
             this.txptxtRxCAN1_Page.Text = "0";
             this.txptxtRxCAN1_Page.TextBoxTextAlign = System.Windows.Forms.HorizontalAlignment.Center;
             this.txptxtRxCAN1_Page.TextChanged += new System.EventHandler(this.txptxtRxCAN1_Page_TextChanged);
@@ -1750,6 +1754,8 @@ namespace CAN_Logger_Utility
             this.tsptxtRxCAN2_Filter.AutoSize = false;
             this.tsptxtRxCAN2_Filter.Name = "tsptxtRxCAN2_Filter";
             this.tsptxtRxCAN2_Filter.Size = new System.Drawing.Size(150, 25);
+            // Mono sizes a tool strip text box by its text: the box keeps at least this width.
+            this.tsptxtRxCAN2_Filter.TextBox.MinimumSize = new System.Drawing.Size(150, 0);
             // 
             // tspbtnRxCAN2_Apply
             // 
@@ -1788,6 +1794,8 @@ namespace CAN_Logger_Utility
             this.txptxtRxCAN2_Page.AutoSize = false;
             this.txptxtRxCAN2_Page.Name = "txptxtRxCAN2_Page";
             this.txptxtRxCAN2_Page.Size = new System.Drawing.Size(40, 25);
+            // Mono sizes a tool strip text box by its text: the box keeps at least this width.
+            this.txptxtRxCAN2_Page.TextBox.MinimumSize = new System.Drawing.Size(40, 0);
             this.txptxtRxCAN2_Page.Text = "0";
             this.txptxtRxCAN2_Page.TextBoxTextAlign = System.Windows.Forms.HorizontalAlignment.Center;
             // 

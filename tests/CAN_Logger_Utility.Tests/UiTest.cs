@@ -58,9 +58,15 @@ namespace CAN_Logger_Utility.Tests
             }
         }
 
+        /// <summary>A field of the object, declared by its class or a base class.</summary>
         protected static object Field(object owner, string name)
         {
-            return owner.GetType().GetField(name, AnyInstance).GetValue(owner);
+            for (Type type = owner.GetType(); ; type = type.BaseType)
+            {
+                FieldInfo field = type.GetField(name, AnyInstance);
+                if (field != null)
+                    return field.GetValue(owner);
+            }
         }
 
         /// <summary>A control or a tool strip item (menus included) by its Name.</summary>
