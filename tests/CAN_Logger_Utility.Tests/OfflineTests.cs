@@ -88,7 +88,7 @@ namespace CAN_Logger_Utility.Tests
             Assert.False(Find<ToolStripButton>("tspbtnRxCAN1_GoLast").Enabled);
         }
 
-        /// <summary>Runs the export dialog with the files chosen (null: none) and returns its messages.</summary>
+        /// <summary>Runs the export dialog on the files chosen (destination null: none chosen).</summary>
         void Export(string source, string destination)
         {
             Click("tspmitmOffline");

@@ -19,11 +19,11 @@ namespace CAN_Logger_Utility.Tests
         }
 
         /// <summary>Sends count frames from a port's basic panel and waits for the send to end.</summary>
-        void Transmit(int port, string id, int count, string period = "5")
+        void Transmit(int port, string id, int count)
         {
             Find<TextBox>("txtCANTx" + port + "_FID").Text = id;
             Find<TextBox>("txtCANTx" + port + "_Txnum").Text = count.ToString();
-            Find<TextBox>("txtCANTx" + port + "_Txperiod").Text = period;
+            Find<TextBox>("txtCANTx" + port + "_Txperiod").Text = "5";
             Click("btnCANTx" + port + "_Transmit");
             var transmit = Find<Button>("btnCANTx" + port + "_Transmit");
             WaitFor(() => transmit.Enabled, "the transmission to end");
