@@ -124,6 +124,20 @@ static void enqueue(Port *p, uint8_t type, uint8_t mode, uint32_t id, uint8_t rt
     p->count++;
 }
 
+/* Local date and time of t in the driver's field widths. */
+static void local_fields(time_t t, uint16_t *year, uint8_t *month, uint8_t *day,
+                         uint8_t *hour, uint8_t *minute, uint8_t *sec)
+{
+    struct tm tm;
+    localtime_r(&t, &tm);
+    *year = (uint16_t)(tm.tm_year + 1900);
+    *month = (uint8_t)(tm.tm_mon + 1);
+    *day = (uint8_t)tm.tm_mday;
+    *hour = (uint8_t)tm.tm_hour;
+    *minute = (uint8_t)tm.tm_min;
+    *sec = (uint8_t)tm.tm_sec;
+}
+
 uint32_t CANDL_GetDllVersion(void)
 {
     return 101;
@@ -133,15 +147,7 @@ int CANDL_CANTimeToDateTime(uint32_t high, uint32_t low, uint16_t *year, uint8_t
                             uint8_t *hour, uint8_t *minute, uint8_t *sec, uint32_t *usec)
 {
     uint64_t stamp = ((uint64_t)high << 32) | low;
-    time_t t = (time_t)(stamp / 1000000u);
-    struct tm tm;
-    localtime_r(&t, &tm);
-    *year = (uint16_t)(tm.tm_year + 1900);
-    *month = (uint8_t)(tm.tm_mon + 1);
-    *day = (uint8_t)tm.tm_mday;
-    *hour = (uint8_t)tm.tm_hour;
-    *minute = (uint8_t)tm.tm_min;
-    *sec = (uint8_t)tm.tm_sec;
+    local_fields((time_t)(stamp / 1000000u), year, month, day, hour, minute, sec);
     *usec = (uint32_t)(stamp % 1000000u);
     return RET_OK;
 }
@@ -198,15 +204,7 @@ int CANDL_GetRTCTime(uint16_t handle, uint16_t *year, uint8_t *month, uint8_t *d
     Device *d = device_of(handle);
     if (d == NULL)
         return RET_NO_DEVICE;
-    time_t t = time(NULL) + d->rtc_offset;
-    struct tm tm;
-    localtime_r(&t, &tm);
-    *year = (uint16_t)(tm.tm_year + 1900);
-    *month = (uint8_t)(tm.tm_mon + 1);
-    *day = (uint8_t)tm.tm_mday;
-    *hour = (uint8_t)tm.tm_hour;
-    *minute = (uint8_t)tm.tm_min;
-    *sec = (uint8_t)tm.tm_sec;
+    local_fields(time(NULL) + d->rtc_offset, year, month, day, hour, minute, sec);
     return RET_OK;
 }
 
