@@ -340,6 +340,7 @@ namespace CAN_Logger_Utility
       this.tspmitmOffline.Enabled = true;
       this.tspmitmOnline.Enabled = false;
       this.tspmitmExport.Enabled = false;
+      this.splitContainer3.Enabled = true;
       // Both modes remove the per-channel tabs; calling Remove on a page that is not in the
       // collection has no effect.
       this.tclCANRxTx.TabPages.Remove((TabPage) this.tabPage_CAN1RxTx);
@@ -347,7 +348,6 @@ namespace CAN_Logger_Utility
       this.tclCANStatus.TabPages.Remove((TabPage) this.tabPage_CAN1Status);
       this.tclCANStatus.TabPages.Remove((TabPage) this.tabPage_CAN2Status);
       this.splitContainer1.Panel2Collapsed = false;
-      this.splitContainer3.Enabled = true;
     }
 
     private void FUNC_OfflineMode()

@@ -25,6 +25,8 @@ namespace CAN_Logger_Utility.Tests
         public void OnlineReturnsToTheRefreshedDeviceList()
         {
             Click("tspmitmOffline");
+            Find<ToolStripTextBox>("tsptxtRxCAN1_Filter").TextBox.Focus();
+            Pump(100);
             Click("tspmitmOnline");
             Assert.Equal(2, Find<DataGridView>("dgvListDevice").Rows.Count);
             Assert.True(Find<SplitContainer>("splitContainer3").Enabled);
