@@ -39,9 +39,13 @@ namespace CAN_Logger_Utility
                 // hide Data Grid
                 sourceGridView.Visible = false;
 
+                // Each row's cell values are written quoted, in column order, one line a row.
                 for (i = 0; i < RowCount; i++)
                 {
-                    GridRow = (DataGridViewRow)sourceGridView.Rows[i].Clone();
+                    GridRow = sourceGridView.Rows[i];
+                    writer.WriteLine(String.Join(",", GridRow.Cells
+                        .OfType<DataGridViewCell>()
+                        .Select(cell => QuoteValue(Convert.ToString(cell.Value)))));
                 }
 
                 writer.Flush();

@@ -120,6 +120,9 @@ namespace CAN_Logger_Utility
         {
             SrcFileLoc = txtSrcLoc.Text;
             DstFileLoc = txtDestLoc.Text;
+            // The buttons are disabled here, before the thread starts, so a quick second click
+            // cannot start a second export.
+            SetButton_Enable(false);
             // The conversion runs off the UI thread. Every control access from it goes through the
             // Set* helpers, which marshal with Invoke.
             Thread_RFileToCSV = new Thread(() => FuncConvrertFile());
@@ -177,9 +180,10 @@ namespace CAN_Logger_Utility
                     // records still has a nonzero maximum. Example: 250 records give 250 / 100 + 1
                     // = 3.
                     SetPB_Maximum(Convert.ToInt32(FWE - FWS) / 100 + 1);
+                    StreamWriter SWOut = null;
                     try
                     {
-                        StreamWriter SWOut = new StreamWriter(DstFileLoc, false);
+                        SWOut = new StreamWriter(DstFileLoc, false);
                         string str_ot = "No,Type,Fid,Ftype,Fformat,Fdlc,Fdata,Datetime,Timestamp";
                         SWOut.WriteLine(str_ot);
 
@@ -326,6 +330,12 @@ namespace CAN_Logger_Utility
                     catch (Exception ex)
                     {
                         MessageBox.Show(ex.ToString());
+                    }
+                    finally
+                    {
+                        // The file is closed on every path, so what was written stays on disk.
+                        if (SWOut != null)
+                            SWOut.Close();
                     }
                 }
                 else

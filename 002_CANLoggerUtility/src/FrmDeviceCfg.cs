@@ -1,5 +1,6 @@
 using System;
 using System.Drawing;
+using System.Globalization;
 using System.Windows.Forms;
 using CAN_DL_Net;
 
@@ -460,9 +461,10 @@ namespace CAN_Logger_Utility
                     string sMsg = string.Format("Fail to connect with device. [CANDL_GetRTCTime error, iRet=0x{0:X}]", iRet);
                     string sCap = "Error";
                     MessageBox.Show(sMsg, sCap, MessageBoxButtons.OK, MessageBoxIcon.Error);
-                    // Disposing the form closes it. Code after this in the same tick still runs,
-                    // including the battery read below.
+                    // Disposing the form closes it, and the tick ends here without the battery
+                    // read below.
                     base.Dispose();
+                    return;
                 }
             }
 
@@ -475,7 +477,7 @@ namespace CAN_Logger_Utility
                 txtRTCBatVolt.Text = string.Format("{0} V", fValue);
                 // A reading at or below 2.2 V, the lower end of the "( 2.2 to 3.6 V )" hint, turns
                 // the text red. Anything above turns it back to black.
-                if (fValue <= 2.2)
+                if (fValue <= 2.2f)
                 {
                     txtRTCBatVolt.ForeColor = Color.Red;
                 }
@@ -548,11 +550,20 @@ namespace CAN_Logger_Utility
             bool BobOK = true;
 
             // CAN1
-            TmpBaud = Convert.ToUInt32(Convert.ToSingle(txtCAN1UBaud.Text) * 1000.0);
-            // The kbps box is scaled to bit/s and the percent box to hundredths. For example,
-            // "500" becomes 500000 and "87.5" becomes 8750. A non-numeric box throws in Convert
-            // before any check.
-            TmpSP = Convert.ToUInt32(Convert.ToSingle(txtCAN1SP.Text) * 100.0);
+            try
+            {
+                TmpBaud = Convert.ToUInt32(Convert.ToSingle(txtCAN1UBaud.Text) * 1000.0);
+                // The kbps box is scaled to bit/s and the percent box to hundredths. For example,
+                // "500" becomes 500000 and "87.5" becomes 8750.
+                TmpSP = Convert.ToUInt32(Convert.ToSingle(txtCAN1SP.Text) * 100.0);
+            }
+            catch
+            {
+                // An empty, non-numeric or negative box counts as 0, which the check below
+                // reports as a parameter error.
+                TmpBaud = 0;
+                TmpSP = 0;
+            }
             // The rate must be in 1..2000000 bit/s and the sample point in 1..10000, which is
             // 0.01% to 100.00%. Outside these, nothing is written and the filter step is skipped.
             if ((TmpBaud <= 2000000) && (TmpBaud > 0) &&
@@ -672,9 +683,17 @@ namespace CAN_Logger_Utility
             bool BobOK = true;
 
             // CAN2
-            TmpBaud = Convert.ToUInt32(Convert.ToSingle(txtCAN2UBaud.Text) * 1000.0);
-            // Same scaling as port 1: "250" becomes 250000 bit/s, and "75" becomes 7500.
-            TmpSP = Convert.ToUInt32(Convert.ToSingle(txtCAN2SP.Text) * 100.0);
+            try
+            {
+                TmpBaud = Convert.ToUInt32(Convert.ToSingle(txtCAN2UBaud.Text) * 1000.0);
+                // Same scaling as port 1: "250" becomes 250000 bit/s, and "75" becomes 7500.
+                TmpSP = Convert.ToUInt32(Convert.ToSingle(txtCAN2SP.Text) * 100.0);
+            }
+            catch
+            {
+                TmpBaud = 0;
+                TmpSP = 0;
+            }
             if ((TmpBaud <= 2000000) && (TmpBaud > 0) &&
                 (TmpSP <= 10000) && (TmpSP != 0))
             {
@@ -804,13 +823,11 @@ namespace CAN_Logger_Utility
         /// </summary>
         private void txtCAN1FilterMask_TextChanged(object sender, EventArgs e)
         {
-            if (((TextBox)sender).Text != "")
+            uint TmpValue;
+            // Text that is not valid hex, such as pasted text, is left unclamped. The KeyPress
+            // filter limits typed keys but does not cover pasted text.
+            if (UInt32.TryParse(((TextBox)sender).Text, NumberStyles.HexNumber, null, out TmpValue))
             {
-                uint TmpValue;
-                // Text that is not valid hex throws here. The KeyPress filter limits typed keys
-                // but does not cover pasted text.
-                TmpValue = Convert.ToUInt32(((TextBox)sender).Text, 16);
-
                 if (cboCAN1FilterMode.SelectedIndex == 0)
                 {
                     if (TmpValue > 2047)
@@ -829,26 +846,21 @@ namespace CAN_Logger_Utility
 
         /// <summary>
         /// Shared by both port 1 filter boxes. Backspace (8) always passes. Otherwise a key passes
-        /// if it is in '=' to 'f', 'A' to 'F', '0' to '9', or is a comma; every other key is
-        /// swallowed.
+        /// if it is in 'a' to 'f', 'A' to 'F' or '0' to '9'; every other key, the comma included,
+        /// is swallowed, since no hex parse takes it.
         /// </summary>
         private void txtCAN1FilterMask_KeyPress(object sender, KeyPressEventArgs e)
         {
             char ch = e.KeyChar;
             if (ch != 8)
             {
-                char[] Array1 = { ',' };
-
-                if (ch > 'f' || ch < '=')
+                if (ch > 'f' || ch < 'a')
                 {
                     if (ch > 'F' || ch < 'A')
                     {
                         if (ch < '0' || ch > '9')
                         {
-                            if (ch != Array1[0])
-                            {
-                                e.Handled = true;
-                            }
+                            e.Handled = true;
                         }
                     }
                 }
@@ -872,11 +884,9 @@ namespace CAN_Logger_Utility
         /// </summary>
         private void txtCAN2FilterMask_TextChanged(object sender, EventArgs e)
         {
-            if (((TextBox)sender).Text != "")
+            uint TmpValue;
+            if (UInt32.TryParse(((TextBox)sender).Text, NumberStyles.HexNumber, null, out TmpValue))
             {
-                uint TmpValue;
-                TmpValue = Convert.ToUInt32(((TextBox)sender).Text, 16);
-
                 if (cboCAN2FilterMode.SelectedIndex == 0)
                 {
                     if (TmpValue > 2047)
@@ -912,18 +922,13 @@ namespace CAN_Logger_Utility
             char ch = e.KeyChar;
             if (ch != 8)
             {
-                char[] Array1 = { ',' };
-
-                if (ch > 'f' || ch < '=')
+                if (ch > 'f' || ch < 'a')
                 {
                     if (ch > 'F' || ch < 'A')
                     {
                         if (ch < '0' || ch > '9')
                         {
-                            if (ch != Array1[0])
-                            {
-                                e.Handled = true;
-                            }
+                            e.Handled = true;
                         }
                     }
                 }

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Windows.Forms;
 
 namespace CAN_Logger_Utility
@@ -153,11 +154,12 @@ namespace CAN_Logger_Utility
 
         private void txtCANTx_FID_TextChanged(object sender, EventArgs e)
         {
-            if (txtCANTx_FID.Text != "")
+            // The text is parsed as hex. The key filter limits what can be typed into the box, but
+            // text that is pasted or assigned in code reaches this parse unfiltered; text that is
+            // not hex is left unclamped, for Add or Edit to report.
+            uint uiTemp;
+            if (UInt32.TryParse(txtCANTx_FID.Text, NumberStyles.HexNumber, null, out uiTemp))
             {
-                // The text is parsed as hex. The key filter limits what can be typed into the box,
-                // but text that is pasted or assigned in code reaches this parse unfiltered.
-                uint uiTemp = Convert.ToUInt32(txtCANTx_FID.Text, 16);
                 if (cboCANTx_Fmode.SelectedIndex == 0)
                 {
                     // 2047 is 0x7FF, the largest ID with 11 bits. Writing "7FF" raises TextChanged
@@ -181,7 +183,8 @@ namespace CAN_Logger_Utility
         private void txtCANTx_FID_KeyPress(object sender, KeyPressEventArgs e)
         {
             // Code 8 is backspace and is always let through. The nested range checks accept a-f,
-            // A-F and 0-9, plus code 44. Any other key is swallowed by setting Handled.
+            // A-F and 0-9. Any other key, the comma (code 44) included, is swallowed by setting
+            // Handled, since no hex parse takes it.
             char sInputchar = e.KeyChar;
             if (sInputchar != 8)
             {
@@ -191,8 +194,7 @@ namespace CAN_Logger_Utility
                     {
                         if ((sInputchar < 48) || (sInputchar > 57))
                         {
-                            if (sInputchar != 44)
-                                e.Handled = true;
+                            e.Handled = true;
                         }
                     }
                 }
@@ -202,10 +204,10 @@ namespace CAN_Logger_Utility
         private void txtCANTx_FID_Leave(object sender, EventArgs e)
         {
             // An empty ID is padded to zeros on leaving the box so the hex parse on save gets
-            // digits. The padding width depends on the type box here, not the format box.
+            // digits, as wide as the format box asks: 3 digits for 2.0A, 8 for 2.0B.
             if (txtCANTx_FID.Text == "")
             {
-                if (cboCANTx_Ftype.SelectedIndex == 0)
+                if (cboCANTx_Fmode.SelectedIndex == 0)
                     txtCANTx_FID.Text = txtCANTx_FID.Text.PadLeft(3, '0');
                 else
                     txtCANTx_FID.Text = txtCANTx_FID.Text.PadLeft(8, '0');
@@ -342,8 +344,7 @@ namespace CAN_Logger_Utility
                     {
                         if ((sInputchar < 48) || (sInputchar > 57))
                         {
-                            if (sInputchar != 44)
-                                e.Handled = true;
+                            e.Handled = true;
                         }
                     }
                 }
@@ -361,13 +362,15 @@ namespace CAN_Logger_Utility
 
         /// <summary>
         /// Re-formatting the parsed value strips leading zeros, so "007" becomes "7". Setting the
-        /// same text again does not loop, because the value is already in canonical form.
+        /// same text again does not loop, because the value is already in canonical form. Text
+        /// that does not parse as a count, such as one above 4294967295, is left for Add or Edit
+        /// to report.
         /// </summary>
         private void txtCANTx_Txnum_TextChanged(object sender, EventArgs e)
         {
-            if (((TextBox)sender).Text != "")
+            uint utemp;
+            if (UInt32.TryParse(((TextBox)sender).Text, out utemp))
             {
-                ulong utemp = Convert.ToUInt32(((TextBox)sender).Text, 10);
                 if (utemp < 0)
                     ((TextBox)sender).Text = "1";
                 else
@@ -381,9 +384,9 @@ namespace CAN_Logger_Utility
         /// </summary>
         private void txtCANTx_Txperiod_TextChanged(object sender, EventArgs e)
         {
-            if (((TextBox)sender).Text != "")
+            uint utemp;
+            if (UInt32.TryParse(((TextBox)sender).Text, out utemp))
             {
-                ulong utemp = Convert.ToUInt32(((TextBox)sender).Text, 10);
                 if (utemp < 1)
                     ((TextBox)sender).Text = "1";
                 else
@@ -392,8 +395,8 @@ namespace CAN_Logger_Utility
         }
 
         /// <summary>
-        /// This digit filter is shared by the count and period boxes. It allows backspace, 0-9 and
-        /// code 44.
+        /// This digit filter is shared by the count and period boxes. It allows backspace and 0-9;
+        /// code 44, the comma, is swallowed like any other key, since no count parses with it.
         /// </summary>
         private void txtCANTx_Txnum_KeyPress(object sender, KeyPressEventArgs e)
         {
@@ -402,8 +405,7 @@ namespace CAN_Logger_Utility
             {
                 if ((sInputchar < 48) || (sInputchar > 57))
                 {
-                    if (sInputchar != 44)
-                        e.Handled = true;
+                    e.Handled = true;
                 }
             }
         }
@@ -437,143 +439,153 @@ namespace CAN_Logger_Utility
             // CurrCAN2TxAdvModeNum, and that value is then increased by one. That value is
             // therefore both the next free slot and the number of frames added so far. The array
             // size is owned by MainForm.
-            if (((MainForm)this.Owner).bNewDeviceFlag == 0)
+            try
             {
-                ushort ModeNo = 0;
-                if (((MainForm)this.Owner).bCurrCANPort == 0)
+                if (((MainForm)this.Owner).bNewDeviceFlag == 0)
                 {
-                    // A new CANTxFrameMode object replaces anything already stored in that slot,
-                    // and No is set to the slot index.
-                    ModeNo = ((MainForm)this.Owner).CurrCAN1TxAdvModeNum;
-                    ((MainForm)this.Owner).C_CAN1TxAdvFrame[ModeNo] = new CANTxFrameMode();
+                    ushort ModeNo = 0;
+                    if (((MainForm)this.Owner).bCurrCANPort == 0)
+                    {
+                        // A new CANTxFrameMode object replaces anything already stored in that
+                        // slot, and No is set to the slot index.
+                        ModeNo = ((MainForm)this.Owner).CurrCAN1TxAdvModeNum;
+                        ((MainForm)this.Owner).C_CAN1TxAdvFrame[ModeNo] = new CANTxFrameMode();
 
-                    ((MainForm)this.Owner).C_CAN1TxAdvFrame[ModeNo].No = ModeNo;
+                        ((MainForm)this.Owner).C_CAN1TxAdvFrame[ModeNo].No = ModeNo;
 
-                    ((MainForm)this.Owner).C_CAN1TxAdvFrame[ModeNo].Fid = Convert.ToUInt32(txtCANTx_FID.Text, 16);
-                    if (cboCANTx_Ftype.SelectedIndex == 0)
-                        ((MainForm)this.Owner).C_CAN1TxAdvFrame[ModeNo].Ftype = 0;
+                        ((MainForm)this.Owner).C_CAN1TxAdvFrame[ModeNo].Fid = Convert.ToUInt32(txtCANTx_FID.Text, 16);
+                        if (cboCANTx_Ftype.SelectedIndex == 0)
+                            ((MainForm)this.Owner).C_CAN1TxAdvFrame[ModeNo].Ftype = 0;
+                        else
+                            ((MainForm)this.Owner).C_CAN1TxAdvFrame[ModeNo].Ftype = 1;
+                        if (cboCANTx_Fmode.SelectedIndex == 0)
+                            ((MainForm)this.Owner).C_CAN1TxAdvFrame[ModeNo].Fmode = 0;
+                        else
+                            ((MainForm)this.Owner).C_CAN1TxAdvFrame[ModeNo].Fmode = 1;
+                        ((MainForm)this.Owner).C_CAN1TxAdvFrame[ModeNo].Fdlc = (byte)cboCANTx_Fdlc.SelectedIndex;
+
+                        ((MainForm)this.Owner).C_CAN1TxAdvFrame[ModeNo].Fdata[0] = Convert.ToByte(txtCANTx_Fdata0.Text, 16);
+                        ((MainForm)this.Owner).C_CAN1TxAdvFrame[ModeNo].Fdata[1] = Convert.ToByte(txtCANTx_Fdata1.Text, 16);
+                        ((MainForm)this.Owner).C_CAN1TxAdvFrame[ModeNo].Fdata[2] = Convert.ToByte(txtCANTx_Fdata2.Text, 16);
+                        ((MainForm)this.Owner).C_CAN1TxAdvFrame[ModeNo].Fdata[3] = Convert.ToByte(txtCANTx_Fdata3.Text, 16);
+                        ((MainForm)this.Owner).C_CAN1TxAdvFrame[ModeNo].Fdata[4] = Convert.ToByte(txtCANTx_Fdata4.Text, 16);
+                        ((MainForm)this.Owner).C_CAN1TxAdvFrame[ModeNo].Fdata[5] = Convert.ToByte(txtCANTx_Fdata5.Text, 16);
+                        ((MainForm)this.Owner).C_CAN1TxAdvFrame[ModeNo].Fdata[6] = Convert.ToByte(txtCANTx_Fdata6.Text, 16);
+                        ((MainForm)this.Owner).C_CAN1TxAdvFrame[ModeNo].Fdata[7] = Convert.ToByte(txtCANTx_Fdata7.Text, 16);
+
+                        ((MainForm)this.Owner).C_CAN1TxAdvFrame[ModeNo].TxNum = Convert.ToUInt32(txtCANTx_Txnum.Text, 10);
+                        ((MainForm)this.Owner).C_CAN1TxAdvFrame[ModeNo].Period = Convert.ToUInt32(txtCANTx_Txperiod.Text, 10);
+
+                        // The counter is increased only after every field has parsed. If a parse
+                        // throws, the counter does not move past a half-filled slot.
+                        ModeNo++;
+                        ((MainForm)this.Owner).CurrCAN1TxAdvModeNum = ModeNo;
+                        ((MainForm)this.Owner).bDeviceModify = 1;
+                    }
                     else
-                        ((MainForm)this.Owner).C_CAN1TxAdvFrame[ModeNo].Ftype = 1;
-                    if (cboCANTx_Fmode.SelectedIndex == 0)
-                        ((MainForm)this.Owner).C_CAN1TxAdvFrame[ModeNo].Fmode = 0;
-                    else
-                        ((MainForm)this.Owner).C_CAN1TxAdvFrame[ModeNo].Fmode = 1;
-                    ((MainForm)this.Owner).C_CAN1TxAdvFrame[ModeNo].Fdlc = (byte)cboCANTx_Fdlc.SelectedIndex;
+                    {
+                        ModeNo = ((MainForm)this.Owner).CurrCAN2TxAdvModeNum;
+                        ((MainForm)this.Owner).C_CAN2TxAdvFrame[ModeNo] = new CANTxFrameMode();
 
-                    ((MainForm)this.Owner).C_CAN1TxAdvFrame[ModeNo].Fdata[0] = Convert.ToByte(txtCANTx_Fdata0.Text, 16);
-                    ((MainForm)this.Owner).C_CAN1TxAdvFrame[ModeNo].Fdata[1] = Convert.ToByte(txtCANTx_Fdata1.Text, 16);
-                    ((MainForm)this.Owner).C_CAN1TxAdvFrame[ModeNo].Fdata[2] = Convert.ToByte(txtCANTx_Fdata2.Text, 16);
-                    ((MainForm)this.Owner).C_CAN1TxAdvFrame[ModeNo].Fdata[3] = Convert.ToByte(txtCANTx_Fdata3.Text, 16);
-                    ((MainForm)this.Owner).C_CAN1TxAdvFrame[ModeNo].Fdata[4] = Convert.ToByte(txtCANTx_Fdata4.Text, 16);
-                    ((MainForm)this.Owner).C_CAN1TxAdvFrame[ModeNo].Fdata[5] = Convert.ToByte(txtCANTx_Fdata5.Text, 16);
-                    ((MainForm)this.Owner).C_CAN1TxAdvFrame[ModeNo].Fdata[6] = Convert.ToByte(txtCANTx_Fdata6.Text, 16);
-                    ((MainForm)this.Owner).C_CAN1TxAdvFrame[ModeNo].Fdata[7] = Convert.ToByte(txtCANTx_Fdata7.Text, 16);
+                        ((MainForm)this.Owner).C_CAN2TxAdvFrame[ModeNo].No = ModeNo;
 
-                    ((MainForm)this.Owner).C_CAN1TxAdvFrame[ModeNo].TxNum = Convert.ToUInt32(txtCANTx_Txnum.Text, 10);
-                    ((MainForm)this.Owner).C_CAN1TxAdvFrame[ModeNo].Period = Convert.ToUInt32(txtCANTx_Txperiod.Text, 10);
+                        ((MainForm)this.Owner).C_CAN2TxAdvFrame[ModeNo].Fid = Convert.ToUInt32(txtCANTx_FID.Text, 16);
+                        if (cboCANTx_Ftype.SelectedIndex == 0)
+                            ((MainForm)this.Owner).C_CAN2TxAdvFrame[ModeNo].Ftype = 0;
+                        else
+                            ((MainForm)this.Owner).C_CAN2TxAdvFrame[ModeNo].Ftype = 1;
+                        if (cboCANTx_Fmode.SelectedIndex == 0)
+                            ((MainForm)this.Owner).C_CAN2TxAdvFrame[ModeNo].Fmode = 0;
+                        else
+                            ((MainForm)this.Owner).C_CAN2TxAdvFrame[ModeNo].Fmode = 1;
+                        ((MainForm)this.Owner).C_CAN2TxAdvFrame[ModeNo].Fdlc = (byte)cboCANTx_Fdlc.SelectedIndex;
 
-                    // The counter is increased only after every field has parsed. If a parse
-                    // throws, the counter does not move past a half-filled slot.
-                    ModeNo++;
-                    ((MainForm)this.Owner).CurrCAN1TxAdvModeNum = ModeNo;
-                    ((MainForm)this.Owner).bDeviceModify = 1;
+                        ((MainForm)this.Owner).C_CAN2TxAdvFrame[ModeNo].Fdata[0] = Convert.ToByte(txtCANTx_Fdata0.Text, 16);
+                        ((MainForm)this.Owner).C_CAN2TxAdvFrame[ModeNo].Fdata[1] = Convert.ToByte(txtCANTx_Fdata1.Text, 16);
+                        ((MainForm)this.Owner).C_CAN2TxAdvFrame[ModeNo].Fdata[2] = Convert.ToByte(txtCANTx_Fdata2.Text, 16);
+                        ((MainForm)this.Owner).C_CAN2TxAdvFrame[ModeNo].Fdata[3] = Convert.ToByte(txtCANTx_Fdata3.Text, 16);
+                        ((MainForm)this.Owner).C_CAN2TxAdvFrame[ModeNo].Fdata[4] = Convert.ToByte(txtCANTx_Fdata4.Text, 16);
+                        ((MainForm)this.Owner).C_CAN2TxAdvFrame[ModeNo].Fdata[5] = Convert.ToByte(txtCANTx_Fdata5.Text, 16);
+                        ((MainForm)this.Owner).C_CAN2TxAdvFrame[ModeNo].Fdata[6] = Convert.ToByte(txtCANTx_Fdata6.Text, 16);
+                        ((MainForm)this.Owner).C_CAN2TxAdvFrame[ModeNo].Fdata[7] = Convert.ToByte(txtCANTx_Fdata7.Text, 16);
+
+                        ((MainForm)this.Owner).C_CAN2TxAdvFrame[ModeNo].TxNum = Convert.ToUInt32(txtCANTx_Txnum.Text, 10);
+                        ((MainForm)this.Owner).C_CAN2TxAdvFrame[ModeNo].Period = Convert.ToUInt32(txtCANTx_Txperiod.Text, 10);
+
+                        ModeNo++;
+                        ((MainForm)this.Owner).CurrCAN2TxAdvModeNum = ModeNo;
+                        ((MainForm)this.Owner).bDeviceModify = 1;
+                    }
                 }
                 else
                 {
-                    ModeNo = ((MainForm)this.Owner).CurrCAN2TxAdvModeNum;
-                    ((MainForm)this.Owner).C_CAN2TxAdvFrame[ModeNo] = new CANTxFrameMode();
+                    // In edit mode, the selected frame object is updated in place. Its No and its
+                    // slot stay the same, and the add counter is not touched.
+                    ushort CANTxModeNo = 0;
+                    if (((MainForm)this.Owner).bCurrCANPort == 0)
+                    {
+                        CANTxModeNo = ((MainForm)this.Owner).CurrSelectedCAN1TxItem;
 
-                    ((MainForm)this.Owner).C_CAN2TxAdvFrame[ModeNo].No = ModeNo;
+                        ((MainForm)this.Owner).C_CAN1TxAdvFrame[CANTxModeNo].Fid = Convert.ToUInt32(txtCANTx_FID.Text, 16);
+                        if (cboCANTx_Ftype.SelectedIndex == 0)
+                            ((MainForm)this.Owner).C_CAN1TxAdvFrame[CANTxModeNo].Ftype = 0;
+                        else
+                            ((MainForm)this.Owner).C_CAN1TxAdvFrame[CANTxModeNo].Ftype = 1;
+                        if (cboCANTx_Fmode.SelectedIndex == 0)
+                            ((MainForm)this.Owner).C_CAN1TxAdvFrame[CANTxModeNo].Fmode = 0;
+                        else
+                            ((MainForm)this.Owner).C_CAN1TxAdvFrame[CANTxModeNo].Fmode = 1;
+                        ((MainForm)this.Owner).C_CAN1TxAdvFrame[CANTxModeNo].Fdlc = (byte)cboCANTx_Fdlc.SelectedIndex;
 
-                    ((MainForm)this.Owner).C_CAN2TxAdvFrame[ModeNo].Fid = Convert.ToUInt32(txtCANTx_FID.Text, 16);
-                    if (cboCANTx_Ftype.SelectedIndex == 0)
-                        ((MainForm)this.Owner).C_CAN2TxAdvFrame[ModeNo].Ftype = 0;
+                        ((MainForm)this.Owner).C_CAN1TxAdvFrame[CANTxModeNo].Fdata[0] = Convert.ToByte(txtCANTx_Fdata0.Text, 16);
+                        ((MainForm)this.Owner).C_CAN1TxAdvFrame[CANTxModeNo].Fdata[1] = Convert.ToByte(txtCANTx_Fdata1.Text, 16);
+                        ((MainForm)this.Owner).C_CAN1TxAdvFrame[CANTxModeNo].Fdata[2] = Convert.ToByte(txtCANTx_Fdata2.Text, 16);
+                        ((MainForm)this.Owner).C_CAN1TxAdvFrame[CANTxModeNo].Fdata[3] = Convert.ToByte(txtCANTx_Fdata3.Text, 16);
+                        ((MainForm)this.Owner).C_CAN1TxAdvFrame[CANTxModeNo].Fdata[4] = Convert.ToByte(txtCANTx_Fdata4.Text, 16);
+                        ((MainForm)this.Owner).C_CAN1TxAdvFrame[CANTxModeNo].Fdata[5] = Convert.ToByte(txtCANTx_Fdata5.Text, 16);
+                        ((MainForm)this.Owner).C_CAN1TxAdvFrame[CANTxModeNo].Fdata[6] = Convert.ToByte(txtCANTx_Fdata6.Text, 16);
+                        ((MainForm)this.Owner).C_CAN1TxAdvFrame[CANTxModeNo].Fdata[7] = Convert.ToByte(txtCANTx_Fdata7.Text, 16);
+
+                        ((MainForm)this.Owner).C_CAN1TxAdvFrame[CANTxModeNo].TxNum = Convert.ToUInt32(txtCANTx_Txnum.Text, 10);
+                        ((MainForm)this.Owner).C_CAN1TxAdvFrame[CANTxModeNo].Period = Convert.ToUInt32(txtCANTx_Txperiod.Text, 10);
+                        ((MainForm)this.Owner).bDeviceModify = 1;
+                    }
                     else
-                        ((MainForm)this.Owner).C_CAN2TxAdvFrame[ModeNo].Ftype = 1;
-                    if (cboCANTx_Fmode.SelectedIndex == 0)
-                        ((MainForm)this.Owner).C_CAN2TxAdvFrame[ModeNo].Fmode = 0;
-                    else
-                        ((MainForm)this.Owner).C_CAN2TxAdvFrame[ModeNo].Fmode = 1;
-                    ((MainForm)this.Owner).C_CAN2TxAdvFrame[ModeNo].Fdlc = (byte)cboCANTx_Fdlc.SelectedIndex;
+                    {
+                        CANTxModeNo = ((MainForm)this.Owner).CurrSelectedCAN2TxItem;
 
-                    ((MainForm)this.Owner).C_CAN2TxAdvFrame[ModeNo].Fdata[0] = Convert.ToByte(txtCANTx_Fdata0.Text, 16);
-                    ((MainForm)this.Owner).C_CAN2TxAdvFrame[ModeNo].Fdata[1] = Convert.ToByte(txtCANTx_Fdata1.Text, 16);
-                    ((MainForm)this.Owner).C_CAN2TxAdvFrame[ModeNo].Fdata[2] = Convert.ToByte(txtCANTx_Fdata2.Text, 16);
-                    ((MainForm)this.Owner).C_CAN2TxAdvFrame[ModeNo].Fdata[3] = Convert.ToByte(txtCANTx_Fdata3.Text, 16);
-                    ((MainForm)this.Owner).C_CAN2TxAdvFrame[ModeNo].Fdata[4] = Convert.ToByte(txtCANTx_Fdata4.Text, 16);
-                    ((MainForm)this.Owner).C_CAN2TxAdvFrame[ModeNo].Fdata[5] = Convert.ToByte(txtCANTx_Fdata5.Text, 16);
-                    ((MainForm)this.Owner).C_CAN2TxAdvFrame[ModeNo].Fdata[6] = Convert.ToByte(txtCANTx_Fdata6.Text, 16);
-                    ((MainForm)this.Owner).C_CAN2TxAdvFrame[ModeNo].Fdata[7] = Convert.ToByte(txtCANTx_Fdata7.Text, 16);
+                        ((MainForm)this.Owner).C_CAN2TxAdvFrame[CANTxModeNo].Fid = Convert.ToUInt32(txtCANTx_FID.Text, 16);
+                        if (cboCANTx_Ftype.SelectedIndex == 0)
+                            ((MainForm)this.Owner).C_CAN2TxAdvFrame[CANTxModeNo].Ftype = 0;
+                        else
+                            ((MainForm)this.Owner).C_CAN2TxAdvFrame[CANTxModeNo].Ftype = 1;
+                        if (cboCANTx_Fmode.SelectedIndex == 0)
+                            ((MainForm)this.Owner).C_CAN2TxAdvFrame[CANTxModeNo].Fmode = 0;
+                        else
+                            ((MainForm)this.Owner).C_CAN2TxAdvFrame[CANTxModeNo].Fmode = 1;
+                        ((MainForm)this.Owner).C_CAN2TxAdvFrame[CANTxModeNo].Fdlc = (byte)cboCANTx_Fdlc.SelectedIndex;
 
-                    ((MainForm)this.Owner).C_CAN2TxAdvFrame[ModeNo].TxNum = Convert.ToUInt32(txtCANTx_Txnum.Text, 10);
-                    ((MainForm)this.Owner).C_CAN2TxAdvFrame[ModeNo].Period = Convert.ToUInt32(txtCANTx_Txperiod.Text, 10);
+                        ((MainForm)this.Owner).C_CAN2TxAdvFrame[CANTxModeNo].Fdata[0] = Convert.ToByte(txtCANTx_Fdata0.Text, 16);
+                        ((MainForm)this.Owner).C_CAN2TxAdvFrame[CANTxModeNo].Fdata[1] = Convert.ToByte(txtCANTx_Fdata1.Text, 16);
+                        ((MainForm)this.Owner).C_CAN2TxAdvFrame[CANTxModeNo].Fdata[2] = Convert.ToByte(txtCANTx_Fdata2.Text, 16);
+                        ((MainForm)this.Owner).C_CAN2TxAdvFrame[CANTxModeNo].Fdata[3] = Convert.ToByte(txtCANTx_Fdata3.Text, 16);
+                        ((MainForm)this.Owner).C_CAN2TxAdvFrame[CANTxModeNo].Fdata[4] = Convert.ToByte(txtCANTx_Fdata4.Text, 16);
+                        ((MainForm)this.Owner).C_CAN2TxAdvFrame[CANTxModeNo].Fdata[5] = Convert.ToByte(txtCANTx_Fdata5.Text, 16);
+                        ((MainForm)this.Owner).C_CAN2TxAdvFrame[CANTxModeNo].Fdata[6] = Convert.ToByte(txtCANTx_Fdata6.Text, 16);
+                        ((MainForm)this.Owner).C_CAN2TxAdvFrame[CANTxModeNo].Fdata[7] = Convert.ToByte(txtCANTx_Fdata7.Text, 16);
 
-                    ModeNo++;
-                    ((MainForm)this.Owner).CurrCAN2TxAdvModeNum = ModeNo;
-                    ((MainForm)this.Owner).bDeviceModify = 1;
+                        ((MainForm)this.Owner).C_CAN2TxAdvFrame[CANTxModeNo].TxNum = Convert.ToUInt32(txtCANTx_Txnum.Text, 10);
+                        ((MainForm)this.Owner).C_CAN2TxAdvFrame[CANTxModeNo].Period = Convert.ToUInt32(txtCANTx_Txperiod.Text, 10);
+                        ((MainForm)this.Owner).bDeviceModify = 1;
+                    }
                 }
             }
-            else
+            catch (Exception ex)
             {
-                // In edit mode, the selected frame object is updated in place. Its No and its slot
-                // stay the same, and the add counter is not touched.
-                ushort CANTxModeNo = 0;
-                if (((MainForm)this.Owner).bCurrCANPort == 0)
-                {
-                    CANTxModeNo = ((MainForm)this.Owner).CurrSelectedCAN1TxItem;
-
-                    ((MainForm)this.Owner).C_CAN1TxAdvFrame[CANTxModeNo].Fid = Convert.ToUInt32(txtCANTx_FID.Text, 16);
-                    if (cboCANTx_Ftype.SelectedIndex == 0)
-                        ((MainForm)this.Owner).C_CAN1TxAdvFrame[CANTxModeNo].Ftype = 0;
-                    else
-                        ((MainForm)this.Owner).C_CAN1TxAdvFrame[CANTxModeNo].Ftype = 1;
-                    if (cboCANTx_Fmode.SelectedIndex == 0)
-                        ((MainForm)this.Owner).C_CAN1TxAdvFrame[CANTxModeNo].Fmode = 0;
-                    else
-                        ((MainForm)this.Owner).C_CAN1TxAdvFrame[CANTxModeNo].Fmode = 1;
-                    ((MainForm)this.Owner).C_CAN1TxAdvFrame[CANTxModeNo].Fdlc = (byte)cboCANTx_Fdlc.SelectedIndex;
-
-                    ((MainForm)this.Owner).C_CAN1TxAdvFrame[CANTxModeNo].Fdata[0] = Convert.ToByte(txtCANTx_Fdata0.Text, 16);
-                    ((MainForm)this.Owner).C_CAN1TxAdvFrame[CANTxModeNo].Fdata[1] = Convert.ToByte(txtCANTx_Fdata1.Text, 16);
-                    ((MainForm)this.Owner).C_CAN1TxAdvFrame[CANTxModeNo].Fdata[2] = Convert.ToByte(txtCANTx_Fdata2.Text, 16);
-                    ((MainForm)this.Owner).C_CAN1TxAdvFrame[CANTxModeNo].Fdata[3] = Convert.ToByte(txtCANTx_Fdata3.Text, 16);
-                    ((MainForm)this.Owner).C_CAN1TxAdvFrame[CANTxModeNo].Fdata[4] = Convert.ToByte(txtCANTx_Fdata4.Text, 16);
-                    ((MainForm)this.Owner).C_CAN1TxAdvFrame[CANTxModeNo].Fdata[5] = Convert.ToByte(txtCANTx_Fdata5.Text, 16);
-                    ((MainForm)this.Owner).C_CAN1TxAdvFrame[CANTxModeNo].Fdata[6] = Convert.ToByte(txtCANTx_Fdata6.Text, 16);
-                    ((MainForm)this.Owner).C_CAN1TxAdvFrame[CANTxModeNo].Fdata[7] = Convert.ToByte(txtCANTx_Fdata7.Text, 16);
-
-                    ((MainForm)this.Owner).C_CAN1TxAdvFrame[CANTxModeNo].TxNum = Convert.ToUInt32(txtCANTx_Txnum.Text, 10);
-                    ((MainForm)this.Owner).C_CAN1TxAdvFrame[CANTxModeNo].Period = Convert.ToUInt32(txtCANTx_Txperiod.Text, 10);
-                    ((MainForm)this.Owner).bDeviceModify = 1;
-                }
-                else
-                {
-                    CANTxModeNo = ((MainForm)this.Owner).CurrSelectedCAN2TxItem;
-
-                    ((MainForm)this.Owner).C_CAN2TxAdvFrame[CANTxModeNo].Fid = Convert.ToUInt32(txtCANTx_FID.Text, 16);
-                    if (cboCANTx_Ftype.SelectedIndex == 0)
-                        ((MainForm)this.Owner).C_CAN2TxAdvFrame[CANTxModeNo].Ftype = 0;
-                    else
-                        ((MainForm)this.Owner).C_CAN2TxAdvFrame[CANTxModeNo].Ftype = 1;
-                    if (cboCANTx_Fmode.SelectedIndex == 0)
-                        ((MainForm)this.Owner).C_CAN2TxAdvFrame[CANTxModeNo].Fmode = 0;
-                    else
-                        ((MainForm)this.Owner).C_CAN2TxAdvFrame[CANTxModeNo].Fmode = 1;
-                    ((MainForm)this.Owner).C_CAN2TxAdvFrame[CANTxModeNo].Fdlc = (byte)cboCANTx_Fdlc.SelectedIndex;
-
-                    ((MainForm)this.Owner).C_CAN2TxAdvFrame[CANTxModeNo].Fdata[0] = Convert.ToByte(txtCANTx_Fdata0.Text, 16);
-                    ((MainForm)this.Owner).C_CAN2TxAdvFrame[CANTxModeNo].Fdata[1] = Convert.ToByte(txtCANTx_Fdata1.Text, 16);
-                    ((MainForm)this.Owner).C_CAN2TxAdvFrame[CANTxModeNo].Fdata[2] = Convert.ToByte(txtCANTx_Fdata2.Text, 16);
-                    ((MainForm)this.Owner).C_CAN2TxAdvFrame[CANTxModeNo].Fdata[3] = Convert.ToByte(txtCANTx_Fdata3.Text, 16);
-                    ((MainForm)this.Owner).C_CAN2TxAdvFrame[CANTxModeNo].Fdata[4] = Convert.ToByte(txtCANTx_Fdata4.Text, 16);
-                    ((MainForm)this.Owner).C_CAN2TxAdvFrame[CANTxModeNo].Fdata[5] = Convert.ToByte(txtCANTx_Fdata5.Text, 16);
-                    ((MainForm)this.Owner).C_CAN2TxAdvFrame[CANTxModeNo].Fdata[6] = Convert.ToByte(txtCANTx_Fdata6.Text, 16);
-                    ((MainForm)this.Owner).C_CAN2TxAdvFrame[CANTxModeNo].Fdata[7] = Convert.ToByte(txtCANTx_Fdata7.Text, 16);
-
-                    ((MainForm)this.Owner).C_CAN2TxAdvFrame[CANTxModeNo].TxNum = Convert.ToUInt32(txtCANTx_Txnum.Text, 10);
-                    ((MainForm)this.Owner).C_CAN2TxAdvFrame[CANTxModeNo].Period = Convert.ToUInt32(txtCANTx_Txperiod.Text, 10);
-                    ((MainForm)this.Owner).bDeviceModify = 1;
-                }
+                // Text that does not parse, such as a count above 4294967295, is reported,
+                // and the dialog stays open to correct it.
+                MessageBox.Show(ex.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return;
             }
 
             // The dialog closes after either an add or an edit. Nothing is returned, because every

@@ -91,9 +91,10 @@ namespace CAN_Logger_Utility
             {
                 txptxtRxCAN1_Page.Text = "1";
             }
-            // This throws if the box holds anything other than a whole number from 0 to 65535. It
-            // runs inside the FileOk handler, so the exception surfaces from the dialog.
-            UInt16 Pageidx = Convert.ToUInt16(txptxtRxCAN1_Page.Text);
+            // Text that is not a whole number from 0 to 65535 gives 0; the loader opens page 1
+            // whatever the value.
+            UInt16 Pageidx;
+            UInt16.TryParse(txptxtRxCAN1_Page.Text, out Pageidx);
             // The path is stored in a field that the worker reads. Opening a second file before
             // the first load ends replaces the path for both.
             CAN1RxFilePath = ((OpenFileDialog)sender).FileName;
@@ -110,9 +111,9 @@ namespace CAN_Logger_Utility
 
         private void dgvRxCAN1_CellValueNeeded(object sender, DataGridViewCellValueEventArgs e)
         {
-            // Guards the row index against the grid's row count before the backing table is read.
-            // An index past the table's last row still throws.
-            if (e.RowIndex == dgvRxCAN1.RowCount)
+            // The new-row placeholder, if the grid shows one, has no row in the backing table, so
+            // it is skipped before the table is read.
+            if (e.RowIndex == dgvRxCAN1.NewRowIndex)
                 return;
             // Virtual-mode lookup: the cell value comes straight from the matching row and column
             // of the backing DataTable, so column order in the grid must follow the table's column
@@ -122,7 +123,7 @@ namespace CAN_Logger_Utility
 
         private void dgvRxCAN2_CellValueNeeded(object sender, DataGridViewCellValueEventArgs e)
         {
-            if (e.RowIndex == dgvRxCAN2.RowCount)
+            if (e.RowIndex == dgvRxCAN2.NewRowIndex)
                 return;
             e.Value = DataTable_CAN2RxDGV.Rows[e.RowIndex][e.ColumnIndex];
         }
@@ -822,25 +823,25 @@ namespace CAN_Logger_Utility
                 FileStream fs = new FileStream(CAN1RxFilePath, FileMode.Open, FileAccess.Read);
                 // Open CAN-Logger SD Raw file to read
                 BinaryReader br = new BinaryReader(fs);
-                CAN1RxSDFileData = null;
                 // The whole file is read into memory at once. The length is cast to int, so the
-                // buffer is bounded by the int range and by available memory, and it replaces any
-                // earlier buffer.
-                CAN1RxSDFileData = br.ReadBytes((int)fs.Length);
+                // buffer is bounded by the int range and by available memory. It replaces the
+                // earlier buffer only once its header passes.
+                byte[] FileData = br.ReadBytes((int)fs.Length);
 
                 // The header check reads at most the first 25 bytes. A shorter file leaves the
                 // tail of chk_arr as zero bytes, so the decoded string then holds trailing NUL
                 // characters.
                 byte[] chk_arr = new byte[25];
-                Array.Copy(CAN1RxSDFileData, chk_arr, Math.Min(25, CAN1RxSDFileData.Length));
+                Array.Copy(FileData, chk_arr, Math.Min(25, FileData.Length));
                 // Encoding.Default is the system ANSI code page, so the decoded header depends on
                 // the machine's regional settings. It is compared for exact, case-sensitive
                 // equality with SDFile_Header.
                 string SDFile_HeaderFlg = Encoding.Default.GetString(chk_arr);
                 if (SDFile_HeaderFlg == MainForm.SDFile_Header)
                 {
-                    // The size is stored only after the header matches, so a rejected file leaves
-                    // the previous size and page count as they were.
+                    // The buffer and size are stored only after the header matches, so a rejected
+                    // file leaves the previous buffer, size and page count as they were.
+                    CAN1RxSDFileData = FileData;
                     CAN1RxSDFileDataSize = (uint)fs.Length;
                     // Each page holds 12,000,000 bytes after a 100-byte header, rounded up.
                     // Example: a 24,000,100-byte file gives (24,000,100 - 100) / 12,000,000 = 2

@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using System.Globalization;
 using System.Text;
 using System.Threading;
 using System.IO;
@@ -255,18 +256,21 @@ namespace CAN_Logger_Utility
                 SetCANRxToolspTxtlbl(1, "0", "of { N }");
                 #region CAN1RX 檔案讀取
 
-                CAN1RxSDFileData = null;
-                CAN1RxSDFileData = Rx_LoadDataStream.ReadBytes((int)Rx_LoadfileStream.Length);
+                // The file stays in a local buffer until its header passes, so a rejected file
+                // leaves the shared buffer with the size and pages it belongs to.
+                Byte[] FileData = Rx_LoadDataStream.ReadBytes((int)Rx_LoadfileStream.Length);
                 Byte[] Header = new Byte[25];
 
                 // The first 25 bytes must equal SDFile_Header, decoded with the system default
-                // code page. Any other file is rejected before it is decoded.
-                Array.Copy(CAN1RxSDFileData, Header, 25);
+                // code page. Any other file is rejected before it is decoded; a file shorter than
+                // 25 bytes leaves zero padding, so it fails the comparison.
+                Array.Copy(FileData, Header, Math.Min(25, FileData.Length));
                 string header = System.Text.Encoding.Default.GetString(Header);
 
                 if (header == SDFile_Header)
                 {
-                    // Size and record count are taken only after the header check passes.
+                    // Buffer, size and record count are taken only after the header check passes.
+                    CAN1RxSDFileData = FileData;
                     CAN1RxSDFileDataSize = (uint)Rx_LoadfileStream.Length;
                     uint uiFirstCFileDataBuffidx = 0;
                     uint uiLastCFileDataBuffidx;
@@ -434,9 +438,11 @@ namespace CAN_Logger_Utility
                 }
                 else
                 {
-                    // A rejected file is closed without touching the current table contents.
+                    // A rejected file is closed without touching the current table contents, and
+                    // Apply is enabled again for the next try.
                     Rx_LoadDataStream.Close();
                     Rx_LoadfileStream.Close();
+                    SetCANRxToolspBtnApply_Enable(1, true);
                     string message = string.Format("Invalid CAN-Logger SD File Format.");
                     const string caption = "Error";
                     MessageBox.Show(message, caption, MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -524,6 +530,9 @@ namespace CAN_Logger_Utility
         {
             // The button is disabled during the clear, so repeated clicks do not overlap.
             tspbtnRxCAN1_Clear.Enabled = false;
+            // Detaching the data source drops the binding to any filtered view, which must go
+            // before the rows are cleared: a bound grid refuses Rows.Clear.
+            dgvRxCAN1.DataSource = null;
             // While live capture is writing rows, the grid is not cleared here. A flag asks the
             // capture side to clear it instead.
             if (CAN1RxDGV_Start == false)
@@ -536,8 +545,6 @@ namespace CAN_Logger_Utility
             {
                 ClearFlag_C1Rx_RTimeDataToDGV = true;
             }
-            // Detaching the data source drops the binding to any filtered view.
-            dgvRxCAN1.DataSource = null;
             CompressMemory();
             tspbtnRxCAN1_Clear.Enabled = true;
         }
@@ -545,6 +552,7 @@ namespace CAN_Logger_Utility
         private void tspbtnRxCAN2_Clear_Click(object sender, EventArgs e)
         {
             tspbtnRxCAN2_Clear.Enabled = false;
+            dgvRxCAN2.DataSource = null;
             if (CAN2RxDGV_Start == false)
             {
                 dgvRxCAN2.Rows.Clear();
@@ -555,7 +563,6 @@ namespace CAN_Logger_Utility
             {
                 ClearFlag_C2Rx_RTimeDataToDGV = true;
             }          
-            dgvRxCAN2.DataSource = null;
             CompressMemory();
             tspbtnRxCAN2_Clear.Enabled = true;
         }
@@ -674,10 +681,11 @@ namespace CAN_Logger_Utility
 
 
             // Clamps the typed hex ID to the range of the chosen format: 7FF for 11-bit and
-            // 1FFFFFFF for 29-bit. Setting Text inside this handler raises it again.
-            if (txtCANTx1_FID.Text != "")
+            // 1FFFFFFF for 29-bit. Setting Text inside this handler raises it again. Text that is
+            // not hex, such as pasted text, is left for Transmit to report.
+            uint uiIDValue;
+            if (UInt32.TryParse(txtCANTx1_FID.Text, NumberStyles.HexNumber, null, out uiIDValue))
             {
-                uint uiIDValue = Convert.ToUInt32(txtCANTx1_FID.Text, 16);
                 if (cboCANTx1_Fmode.SelectedIndex == (byte)AdvModeFmode.STANDARD)
                 {
                     if (uiIDValue > 0x7FF)
@@ -703,9 +711,9 @@ namespace CAN_Logger_Utility
 
         private void txtCANTx2_FID_TextChanged(object sender, EventArgs e)
         {
-            if (txtCANTx2_FID.Text != "")
+            uint uiIDValue;
+            if (UInt32.TryParse(txtCANTx2_FID.Text, NumberStyles.HexNumber, null, out uiIDValue))
             {
-                uint uiIDValue = Convert.ToUInt32(txtCANTx2_FID.Text, 16);
                 if (cboCANTx2_Fmode.SelectedIndex == (byte)AdvModeFmode.STANDARD)
                 {
                     if (uiIDValue > 0x7FF)
@@ -728,8 +736,8 @@ namespace CAN_Logger_Utility
         private void txtCANTx1_FID_KeyPress(object sender, KeyPressEventArgs e)
         {
             char inChar = e.KeyChar;
-            // Backspace, hex digits in either case, and commas are allowed. All other keys are
-            // discarded.
+            // Backspace and hex digits in either case are allowed. All other keys, the comma
+            // included, are discarded, since no hex parse takes them.
             if (inChar != '\b')
             {
                 if (inChar > 'f' || inChar < 'a')
@@ -738,10 +746,7 @@ namespace CAN_Logger_Utility
                     {
                         if (inChar < '0' || inChar > '9')
                         {
-                            if (inChar != ',')
-                            {
-                                e.Handled = true;
-                            }
+                            e.Handled = true;
                         }
                     }
                 }

@@ -131,8 +131,8 @@ namespace CAN_Logger_Utility
         }
 
         /// <summary>
-        /// Lets through only backspace, the digits 0-9 and the comma; every other key is marked
-        /// handled and dropped.
+        /// Lets through only backspace and the digits 0-9; every other key, the comma included, is
+        /// marked handled and dropped, since no count or period parses with it.
         /// </summary>
         private void txtCANTx1_Txnum_KeyPress(object sender, KeyPressEventArgs e)
         {
@@ -141,17 +141,18 @@ namespace CAN_Logger_Utility
             {
                 if (c < '0' || c > '9')
                 {
-                    if (c != ',')
-                        e.Handled = true;
+                    e.Handled = true;
                 }
             }
         }
 
         private void txtCANTx1_Txnum_TextChanged(object sender, EventArgs e)
         {
-            if (((TextBox)sender).Text != "")
+            // Text that does not parse as a count, such as one above 4294967295, is left as
+            // typed; Transmit reports it.
+            uint number;
+            if (UInt32.TryParse(((TextBox)sender).Text, out number))
             {
-                uint number = Convert.ToUInt32(((TextBox)sender).Text, 10);
                 if (number < 0)
                 {
                     ((TextBox)sender).Text = "10";
@@ -164,9 +165,9 @@ namespace CAN_Logger_Utility
 
         private void txtCANTx1_Txperiod_TextChanged(object sender, EventArgs e)
         {
-            if (((TextBox)sender).Text != "")
+            uint number;
+            if (UInt32.TryParse(((TextBox)sender).Text, out number))
             {
-                uint number = Convert.ToUInt32(((TextBox)sender).Text, 10);
                 // A period of 0 is replaced with 10 while typing.
                 if (number < 1)
                 {
@@ -192,13 +193,16 @@ namespace CAN_Logger_Utility
         private void txtCANTx1_Txperiod_Leave(object sender, EventArgs e)
         {
             // On leave, an empty period becomes 10 and a period of 0 becomes 1, so the field never
-            // keeps a zero or empty period.
+            // keeps a zero or empty period. Text that does not parse is left for Transmit to
+            // report.
             if (((TextBox)sender).Text == "")
             {
                 ((TextBox)sender).Text = "10";
                 return;
             }
-            uint number = Convert.ToUInt32(((TextBox)sender).Text, 10);
+            uint number;
+            if (!UInt32.TryParse(((TextBox)sender).Text, out number))
+                return;
             if (number < 1)
             {
                 ((TextBox)sender).Text = "1";
@@ -572,9 +576,14 @@ namespace CAN_Logger_Utility
 
         private void tspmitmRXCAN1_CSV_Click(object sender, EventArgs e)
         {
-            // Writes to a fixed path, replacing any earlier file; the third argument is passed as
-            // true. The using block closes the file even if writing throws.
-            using (StreamWriter sw = new StreamWriter(@"C:\Temp\dump.csv"))
+            // Writes to the file the user chooses, with the header line; canceling the dialog
+            // writes nothing. The using block closes the file even if writing throws.
+            SaveFileDialog dlg = new SaveFileDialog();
+            dlg.Filter = "CSV Files | *.csv";
+            dlg.Title = "Save a CSV file";
+            if (dlg.ShowDialog() != DialogResult.OK)
+                return;
+            using (StreamWriter sw = new StreamWriter(dlg.FileName))
             {
                 DataTableToCSV.WriteDataTable(this.DataTable_CAN1RxDGV, sw, true);
             }
@@ -612,7 +621,9 @@ namespace CAN_Logger_Utility
 
         private void txptxtRxCAN1_Page_TextChanged(object sender, EventArgs e)
         {
-            uint CurrPageNum = Convert.ToUInt32(this.txptxtRxCAN1_Page.Text);
+            // Text that does not parse as a page number, such as an empty box, counts as page 0.
+            uint CurrPageNum;
+            UInt32.TryParse(this.txptxtRxCAN1_Page.Text, out CurrPageNum);
             uint MaxPageNum = this.CAN1RxDGVMaxPageNum;
             // Page 0, or a one-page result, disables all four buttons. With 5 pages: page 1
             // enables only Next/Last, page 5 only First/Previous, and page 3 enables all four.

@@ -853,23 +853,33 @@ namespace CAN_Logger_Utility
                 C_CAN1TxBasicFrame.Fmode = (byte)CANDL_Def.CAN_FMODE_REMOTE;
             }
             // The ID and data fields are parsed as hex, and the count and period are parsed as
-            // decimal. Text that is empty or not valid throws FormatException or OverflowException
-            // from this handler, and the button is left disabled.
-            C_CAN1TxBasicFrame.Fid = Convert.ToUInt32(txtCANTx1_FID.Text, 16);
-            // The DLC is the dropdown index, so the items must run 0..8 in order.
-            C_CAN1TxBasicFrame.Fdlc = (byte)cboCANTx1_Fdlc.SelectedIndex;
+            // decimal.
+            try
+            {
+                C_CAN1TxBasicFrame.Fid = Convert.ToUInt32(txtCANTx1_FID.Text, 16);
+                // The DLC is the dropdown index, so the items must run 0..8 in order.
+                C_CAN1TxBasicFrame.Fdlc = (byte)cboCANTx1_Fdlc.SelectedIndex;
 
-            C_CAN1TxBasicFrame.Fdata[0] = Convert.ToByte(txtCANTx1_Fdata0.Text, 16);
-            C_CAN1TxBasicFrame.Fdata[1] = Convert.ToByte(txtCANTx1_Fdata1.Text, 16);
-            C_CAN1TxBasicFrame.Fdata[2] = Convert.ToByte(txtCANTx1_Fdata2.Text, 16);
-            C_CAN1TxBasicFrame.Fdata[3] = Convert.ToByte(txtCANTx1_Fdata3.Text, 16);
-            C_CAN1TxBasicFrame.Fdata[4] = Convert.ToByte(txtCANTx1_Fdata4.Text, 16);
-            C_CAN1TxBasicFrame.Fdata[5] = Convert.ToByte(txtCANTx1_Fdata5.Text, 16);
-            C_CAN1TxBasicFrame.Fdata[6] = Convert.ToByte(txtCANTx1_Fdata6.Text, 16);
-            C_CAN1TxBasicFrame.Fdata[7] = Convert.ToByte(txtCANTx1_Fdata7.Text, 16);
+                C_CAN1TxBasicFrame.Fdata[0] = Convert.ToByte(txtCANTx1_Fdata0.Text, 16);
+                C_CAN1TxBasicFrame.Fdata[1] = Convert.ToByte(txtCANTx1_Fdata1.Text, 16);
+                C_CAN1TxBasicFrame.Fdata[2] = Convert.ToByte(txtCANTx1_Fdata2.Text, 16);
+                C_CAN1TxBasicFrame.Fdata[3] = Convert.ToByte(txtCANTx1_Fdata3.Text, 16);
+                C_CAN1TxBasicFrame.Fdata[4] = Convert.ToByte(txtCANTx1_Fdata4.Text, 16);
+                C_CAN1TxBasicFrame.Fdata[5] = Convert.ToByte(txtCANTx1_Fdata5.Text, 16);
+                C_CAN1TxBasicFrame.Fdata[6] = Convert.ToByte(txtCANTx1_Fdata6.Text, 16);
+                C_CAN1TxBasicFrame.Fdata[7] = Convert.ToByte(txtCANTx1_Fdata7.Text, 16);
 
-            C_CAN1TxBasicFrame.TxNum = Convert.ToUInt32(txtCANTx1_Txnum.Text, 10);
-            C_CAN1TxBasicFrame.Period = Convert.ToUInt32(txtCANTx1_Txperiod.Text, 10);
+                C_CAN1TxBasicFrame.TxNum = Convert.ToUInt32(txtCANTx1_Txnum.Text, 10);
+                C_CAN1TxBasicFrame.Period = Convert.ToUInt32(txtCANTx1_Txperiod.Text, 10);
+            }
+            catch (Exception ex)
+            {
+                // Text that is empty or not valid is reported, and the button is enabled
+                // again so the frame can be corrected and sent.
+                MessageBox.Show(ex.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                SetButton_Enable(btnCANTx1_Transmit, true);
+                return;
+            }
 
             if (chkCANTx1_IDInc.Checked)
             {
@@ -901,8 +911,8 @@ namespace CAN_Logger_Utility
         }
         private void btnCANTx2_Transmit_Click(object sender, EventArgs e)
         {
-            // The CAN2 transmit works the same way as CAN1 above, including the hex parsing and
-            // the button being disabled.
+            // The CAN2 transmit works the same way as CAN1 above, including the hex parsing, the
+            // button being disabled and the report of text that is not valid.
             SetButton_Enable(btnCANTx2_Transmit, false);
 
             if (cboCANTx2_Ftype.SelectedIndex == 0)
@@ -921,20 +931,29 @@ namespace CAN_Logger_Utility
             {
                 C_CAN2TxBasicFrame.Fmode = (byte)CANDL_Def.CAN_FMODE_REMOTE;
             }
-            C_CAN2TxBasicFrame.Fid = Convert.ToUInt32(txtCANTx2_FID.Text, 16);
-            C_CAN2TxBasicFrame.Fdlc = (byte)cboCANTx2_Fdlc.SelectedIndex;
+            try
+            {
+                C_CAN2TxBasicFrame.Fid = Convert.ToUInt32(txtCANTx2_FID.Text, 16);
+                C_CAN2TxBasicFrame.Fdlc = (byte)cboCANTx2_Fdlc.SelectedIndex;
 
-            C_CAN2TxBasicFrame.Fdata[0] = Convert.ToByte(txtCANTx2_Fdata0.Text, 16);
-            C_CAN2TxBasicFrame.Fdata[1] = Convert.ToByte(txtCANTx2_Fdata1.Text, 16);
-            C_CAN2TxBasicFrame.Fdata[2] = Convert.ToByte(txtCANTx2_Fdata2.Text, 16);
-            C_CAN2TxBasicFrame.Fdata[3] = Convert.ToByte(txtCANTx2_Fdata3.Text, 16);
-            C_CAN2TxBasicFrame.Fdata[4] = Convert.ToByte(txtCANTx2_Fdata4.Text, 16);
-            C_CAN2TxBasicFrame.Fdata[5] = Convert.ToByte(txtCANTx2_Fdata5.Text, 16);
-            C_CAN2TxBasicFrame.Fdata[6] = Convert.ToByte(txtCANTx2_Fdata6.Text, 16);
-            C_CAN2TxBasicFrame.Fdata[7] = Convert.ToByte(txtCANTx2_Fdata7.Text, 16);
+                C_CAN2TxBasicFrame.Fdata[0] = Convert.ToByte(txtCANTx2_Fdata0.Text, 16);
+                C_CAN2TxBasicFrame.Fdata[1] = Convert.ToByte(txtCANTx2_Fdata1.Text, 16);
+                C_CAN2TxBasicFrame.Fdata[2] = Convert.ToByte(txtCANTx2_Fdata2.Text, 16);
+                C_CAN2TxBasicFrame.Fdata[3] = Convert.ToByte(txtCANTx2_Fdata3.Text, 16);
+                C_CAN2TxBasicFrame.Fdata[4] = Convert.ToByte(txtCANTx2_Fdata4.Text, 16);
+                C_CAN2TxBasicFrame.Fdata[5] = Convert.ToByte(txtCANTx2_Fdata5.Text, 16);
+                C_CAN2TxBasicFrame.Fdata[6] = Convert.ToByte(txtCANTx2_Fdata6.Text, 16);
+                C_CAN2TxBasicFrame.Fdata[7] = Convert.ToByte(txtCANTx2_Fdata7.Text, 16);
 
-            C_CAN2TxBasicFrame.TxNum = Convert.ToUInt32(txtCANTx2_Txnum.Text, 10);
-            C_CAN2TxBasicFrame.Period = Convert.ToUInt32(txtCANTx2_Txperiod.Text, 10);
+                C_CAN2TxBasicFrame.TxNum = Convert.ToUInt32(txtCANTx2_Txnum.Text, 10);
+                C_CAN2TxBasicFrame.Period = Convert.ToUInt32(txtCANTx2_Txperiod.Text, 10);
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                SetButton_Enable(btnCANTx2_Transmit, true);
+                return;
+            }
 
             if (chkCANTx2_IDInc.Checked)
             {

@@ -626,6 +626,11 @@ namespace CAN_Logger_Utility
                             dgvRxCAN2.VirtualMode = true;
                             dgvRxCAN2.CellValueNeeded += new DataGridViewCellValueEventHandler(dgvRxCAN2_CellValueNeeded);                       
                         }
+                        else
+                        {
+                            dgvRxCAN2.VirtualMode = false;
+                            dgvRxCAN2.CellValueNeeded -= new DataGridViewCellValueEventHandler(dgvRxCAN2_CellValueNeeded);
+                        }
                         DataTable_CAN2RxDGV = new System.Data.DataTable();
                         DataTable_CAN2RxDGV.Columns.Add("No", typeof(int));
                         DataTable_CAN2RxDGV.Columns.Add("Type", typeof(string));

@@ -393,14 +393,29 @@ namespace CAN_Logger_Utility
         catch
         {
         }
-        // Twenty is the number of advanced rows checked here; only CAN1 advanced senders are
-        // stopped in this loop.
+        try
+        {
+          this.C_CAN2TxBasicFrame.Thread_TxAdv_DataToModule.Abort();
+        }
+        catch
+        {
+        }
+        // Twenty is the number of advanced rows checked here, for the CAN1 and the CAN2 advanced
+        // senders.
         for (int index = 0; index < 20; ++index)
         {
           try
           {
             if (this.C_CAN1TxAdvFrame[index].Thread_TxAdv_DataToModule.IsAlive)
               this.C_CAN1TxAdvFrame[index].Thread_TxAdv_DataToModule.Abort();
+          }
+          catch
+          {
+          }
+          try
+          {
+            if (this.C_CAN2TxAdvFrame[index].Thread_TxAdv_DataToModule.IsAlive)
+              this.C_CAN2TxAdvFrame[index].Thread_TxAdv_DataToModule.Abort();
           }
           catch
           {
@@ -480,12 +495,27 @@ namespace CAN_Logger_Utility
         catch
         {
         }
+        try
+        {
+          this.C_CAN2TxBasicFrame.Thread_TxAdv_DataToModule.Abort();
+        }
+        catch
+        {
+        }
         for (int index = 0; index < 20; ++index)
         {
           try
           {
             if (this.C_CAN1TxAdvFrame[index].Thread_TxAdv_DataToModule.IsAlive)
               this.C_CAN1TxAdvFrame[index].Thread_TxAdv_DataToModule.Abort();
+          }
+          catch
+          {
+          }
+          try
+          {
+            if (this.C_CAN2TxAdvFrame[index].Thread_TxAdv_DataToModule.IsAlive)
+              this.C_CAN2TxAdvFrame[index].Thread_TxAdv_DataToModule.Abort();
           }
           catch
           {

@@ -35,6 +35,10 @@ namespace CAN_Logger_Utility.Tests
         [Fact]
         public void OpenShowsTheDecodedRecords()
         {
+            // A page box that holds no page number counts as page 0; the file opens on page 1.
+            Click("tspmitmOffline");
+            Find<ToolStripTextBox>("txptxtRxCAN1_Page").Text = "x";
+            Assert.False(Find<ToolStripButton>("tspbtnRxCAN1_GoNext").Enabled);
             Open(SdFile.Write(SdFile.Sample()));
             WaitFor(() => Grid.RowCount == 4, "the records");
             Assert.Equal(new[] { "0", "RECEIVE", "123", "DATA", "2.0A", "3", "11 22 33 ", "2026/12/14 10:30:45", "1" }, Row(Grid, 0));
@@ -47,11 +51,21 @@ namespace CAN_Logger_Utility.Tests
         }
 
         [Fact]
-        public void OpenRejectsAFileWithoutTheHeader()
+        public void OpenAndApplyRejectAFileWithoutTheHeader()
         {
             Open(SdFile.Write(SdFile.Sample(), "Some other file"));
             WaitForMessage("Invalid CAN-Logger SD File Format.");
             Assert.Equal(0, Grid.RowCount);
+
+            // A file too short for the header is rejected by Apply too, which stays available.
+            string shortFile = Path.Combine(Path.GetTempPath(), "sd-" + System.Guid.NewGuid().ToString("N") + ".bin");
+            File.WriteAllBytes(shortFile, new byte[10]);
+            ChooseFile(() => Click("tspbtnRxCAN1_Open"), shortFile);
+            var apply = Find<ToolStripButton>("tspbtnRxCAN1_Apply");
+            WaitFor(() => Messages.Count == 2, "the short file to be rejected");
+            Click("tspbtnRxCAN1_Apply");
+            WaitFor(() => Messages.Count == 3 && apply.Enabled, "Apply to reject it");
+            Assert.All(Messages, m => Assert.Equal("Invalid CAN-Logger SD File Format.", m));
         }
 
         [Fact]

@@ -96,6 +96,33 @@ namespace CAN_Logger_Utility.Tests
         }
 
         [Fact]
+        public void ConfigurationReportsRatesThatAreNoNumbersAndFiltersTakeHexKeysOnly()
+        {
+            SelectDevice(Logger200);
+            Dialog<FrmDeviceCfg>(() => Click("tspbtnListDevice_Configure"), cfg =>
+            {
+                Find<TextBox>("txtCAN1UBaud", cfg).Text = "";
+                Click("btnSetCANP1Param", cfg);
+                Find<TextBox>("txtCAN2SP", cfg).Text = "-5";
+                Click("btnSetCANP2Param", cfg);
+
+                var mask = Find<TextBox>("txtCAN1FilterMask", cfg);
+                foreach (char c in "G,=")
+                {
+                    var key = new KeyPressEventArgs(c);
+                    Raise(mask, "OnKeyPress", key);
+                    Assert.True(key.Handled, "key " + c);
+                }
+                // Pasted text that is no hex stays as it is, unclamped.
+                mask.Text = "1g";
+                Assert.Equal("1G", mask.Text);
+                cfg.Close();
+            });
+            Assert.Equal(new[] { "CAN1 'Baud Rate' or 'Sample Point' parameter error.",
+                                 "CAN2 'Baud Rate' or 'Sample Point' parameter error." }, Messages);
+        }
+
+        [Fact]
         public void ConfigurationClockFollowsTheDeviceAndTakesThePcTime()
         {
             SelectDevice(Logger100);
@@ -158,6 +185,18 @@ namespace CAN_Logger_Utility.Tests
             Assert.False(Find<Panel>("panelTxCAN1_Silent").Visible);
             Find<TabControl>("tclCANRxTx").SelectedIndex = 1;
             Assert.True(Find<Panel>("panelTxCAN2_Silent").Visible);
+        }
+
+        [Fact]
+        public void OfflineStopsACan2TransmitBeforeClosingTheDevice()
+        {
+            Connect(Logger200);
+            Find<TextBox>("txtCANTx2_Txnum").Text = "0";
+            Click("btnCANTx2_Transmit");
+            var sender = ((CANTxFrameMode)Field(Main, "C_CAN2TxBasicFrame")).Thread_TxAdv_DataToModule;
+            WaitFor(() => RxGrid(1).Rows.Count > 0, "CAN1 to receive");
+            Click("tspmitmOffline");
+            Assert.True(sender.Join(5000));
         }
 
         [Fact]
@@ -269,21 +308,50 @@ namespace CAN_Logger_Utility.Tests
             id.Text = "";
             Raise(id, "OnLeave", EventArgs.Empty);
             Assert.Equal("00000000", id.Text);
+            key = new KeyPressEventArgs(',');
+            Raise(id, "OnKeyPress", key);
+            Assert.True(key.Handled);
+            // Pasted text that is no hex stays as it is, unclamped, for Transmit to report.
+            id.Text = "1,2";
+            Assert.Equal("1,2", id.Text);
 
             var data = Find<TextBox>("txtCANTx1_Fdata3");
             data.Text = "a";
             Raise(data, "OnLeave", EventArgs.Empty);
             Assert.Equal("0A", data.Text);
             var count = Find<TextBox>("txtCANTx1_Txnum");
-            key = new KeyPressEventArgs('x');
-            Raise(count, "OnKeyPress", key);
-            Assert.True(key.Handled);
+            foreach (char c in "x,")
+            {
+                key = new KeyPressEventArgs(c);
+                Raise(count, "OnKeyPress", key);
+                Assert.True(key.Handled);
+            }
             count.Text = "";
             Raise(count, "OnLeave", EventArgs.Empty);
             Assert.Equal("100", count.Text);
             var period = Find<TextBox>("txtCANTx1_Txperiod");
             period.Text = "0";
             Assert.Equal("10", period.Text);
+            // A count or period past 4294967295 stays as typed, for Transmit to report.
+            count.Text = period.Text = "9999999999";
+            Raise(period, "OnLeave", EventArgs.Empty);
+            Assert.Equal("9999999999", period.Text);
+        }
+
+        [Fact]
+        public void BasicTransmitReportsATextThatIsNoFrameAndStaysAvailable()
+        {
+            Connect(Logger200);
+            foreach (int port in new[] { 1, 2 })
+            {
+                Find<TextBox>("txtCANTx" + port + "_Txnum").Text = "9999999999";
+                Click("btnCANTx" + port + "_Transmit");
+                Assert.True(Find<Button>("btnCANTx" + port + "_Transmit").Enabled);
+            }
+            Assert.Equal(2, Messages.Count(m => m.Contains("UInt32")));
+            Pump(200);
+            Assert.Empty(RxGrid(1).Rows);
+            Assert.Empty(RxGrid(2).Rows);
         }
 
         /// <summary>Adds one frame through the advanced dialog of a port.</summary>
@@ -298,6 +366,36 @@ namespace CAN_Logger_Utility.Tests
                 Find<TextBox>("txtCANTx_Txperiod", dlg).Text = "40";
                 Click("btnCANTx_Add", dlg);
             });
+        }
+
+        [Fact]
+        public void AdvancedDialogTakesHexKeysOnlyAndReportsACountPastTheRange()
+        {
+            Connect(Logger100);
+            Click("tspbtnTxCAN1_Mode");
+            Dialog<FrmTxAdvMode>(() => Click("tspbtnTxCAN1_Add"), dlg =>
+            {
+                foreach (string box in new[] { "txtCANTx_FID", "txtCANTx_Fdata0", "txtCANTx_Txnum" })
+                {
+                    var key = new KeyPressEventArgs(',');
+                    Raise(Find<TextBox>(box, dlg), "OnKeyPress", key);
+                    Assert.True(key.Handled, box);
+                }
+                var id = Find<TextBox>("txtCANTx_FID", dlg);
+                id.Text = "1,2";
+                Assert.Equal("1,2", id.Text);
+                id.Text = "123";
+                Find<TextBox>("txtCANTx_Txnum", dlg).Text = "9999999999";
+                Find<TextBox>("txtCANTx_Txperiod", dlg).Text = "9999999999";
+                Click("btnCANTx_Add", dlg);
+                Assert.False(dlg.IsDisposed);
+                Find<TextBox>("txtCANTx_Txnum", dlg).Text = "5";
+                Find<TextBox>("txtCANTx_Txperiod", dlg).Text = "5";
+                Click("btnCANTx_Add", dlg);
+            });
+            Assert.Single(Messages, m => m.Contains("UInt32"));
+            string[] frame = Row(Find<DataGridView>("dgvTxCAN1"), 0);
+            Assert.Equal(new[] { "123", "5", "5" }, new[] { frame[3], frame[7], frame[8] });
         }
 
         [Fact]
