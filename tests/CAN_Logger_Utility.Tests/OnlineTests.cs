@@ -96,7 +96,7 @@ namespace CAN_Logger_Utility.Tests
         }
 
         [Fact]
-        public void ConfigurationReportsRatesThatAreNoNumbersAndFiltersTakeHexKeysOnly()
+        public void ConfigurationReportsRatesThatAreNotNumbersAndFiltersTakeHexKeysOnly()
         {
             SelectDevice(Logger200);
             Dialog<FrmDeviceCfg>(() => Click("tspbtnListDevice_Configure"), cfg =>
@@ -113,7 +113,7 @@ namespace CAN_Logger_Utility.Tests
                     Raise(mask, "OnKeyPress", key);
                     Assert.True(key.Handled, "key " + c);
                 }
-                // Pasted text that is no hex stays as it is, unclamped.
+                // Pasted text that is not hex stays as it is, unclamped.
                 mask.Text = "1g";
                 Assert.Equal("1G", mask.Text);
                 cfg.Close();
@@ -311,7 +311,7 @@ namespace CAN_Logger_Utility.Tests
             key = new KeyPressEventArgs(',');
             Raise(id, "OnKeyPress", key);
             Assert.True(key.Handled);
-            // Pasted text that is no hex stays as it is, unclamped, for Transmit to report.
+            // Pasted text that is not hex stays as it is, unclamped, for Transmit to report.
             id.Text = "1,2";
             Assert.Equal("1,2", id.Text);
 
@@ -339,7 +339,7 @@ namespace CAN_Logger_Utility.Tests
         }
 
         [Fact]
-        public void BasicTransmitReportsATextThatIsNoFrameAndStaysAvailable()
+        public void BasicTransmitReportsACountPastTheRangeAndStaysAvailable()
         {
             Connect(Logger200);
             foreach (int port in new[] { 1, 2 })
@@ -369,7 +369,7 @@ namespace CAN_Logger_Utility.Tests
         }
 
         [Fact]
-        public void AdvancedDialogTakesHexKeysOnlyAndReportsACountPastTheRange()
+        public void AdvancedDialogTakesHexKeysOnlyAndReportsTextThatIsNotHex()
         {
             Connect(Logger100);
             Click("tspbtnTxCAN1_Mode");
@@ -381,21 +381,18 @@ namespace CAN_Logger_Utility.Tests
                     Raise(Find<TextBox>(box, dlg), "OnKeyPress", key);
                     Assert.True(key.Handled, box);
                 }
+                // Pasted text that is not hex stays as it is; Add reports it and the dialog stays.
                 var id = Find<TextBox>("txtCANTx_FID", dlg);
                 id.Text = "1,2";
                 Assert.Equal("1,2", id.Text);
-                id.Text = "123";
-                Find<TextBox>("txtCANTx_Txnum", dlg).Text = "9999999999";
-                Find<TextBox>("txtCANTx_Txperiod", dlg).Text = "9999999999";
                 Click("btnCANTx_Add", dlg);
                 Assert.False(dlg.IsDisposed);
-                Find<TextBox>("txtCANTx_Txnum", dlg).Text = "5";
-                Find<TextBox>("txtCANTx_Txperiod", dlg).Text = "5";
+                Assert.Empty(Find<DataGridView>("dgvTxCAN1").Rows);
+                id.Text = "123";
                 Click("btnCANTx_Add", dlg);
             });
-            Assert.Single(Messages, m => m.Contains("UInt32"));
-            string[] frame = Row(Find<DataGridView>("dgvTxCAN1"), 0);
-            Assert.Equal(new[] { "123", "5", "5" }, new[] { frame[3], frame[7], frame[8] });
+            Assert.Single(Messages);
+            Assert.Equal("123", Row(Find<DataGridView>("dgvTxCAN1"), 0)[3]);
         }
 
         [Fact]
