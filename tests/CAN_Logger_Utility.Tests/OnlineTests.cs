@@ -26,7 +26,8 @@ namespace CAN_Logger_Utility.Tests
             Find<TextBox>("txtCANTx" + port + "_Txperiod").Text = "5";
             Click("btnCANTx" + port + "_Transmit");
             var transmit = Find<Button>("btnCANTx" + port + "_Transmit");
-            WaitFor(() => transmit.Enabled, "the transmission to end");
+            var stop = Find<Button>("btnCANTx" + port + "_Stop");
+            WaitFor(() => transmit.Enabled && !stop.Enabled, "the transmission to end");
         }
 
         DataGridView RxGrid(int port)
