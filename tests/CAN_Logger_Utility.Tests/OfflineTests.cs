@@ -37,16 +37,16 @@ namespace CAN_Logger_Utility.Tests
         {
             // A page box that holds no page number counts as page 0; the file opens on page 1.
             Click("tspmitmOffline");
-            Find<ToolStripTextBox>("txptxtRxCAN1_Page").Text = "x";
+            var page = Find<ToolStripTextBox>("txptxtRxCAN1_Page");
+            page.Text = "x";
             Assert.False(Find<ToolStripButton>("tspbtnRxCAN1_GoNext").Enabled);
             Open(SdFile.Write(SdFile.Sample()));
-            WaitFor(() => Grid.RowCount == 4, "the records");
+            WaitFor(() => Grid.RowCount == 4 && page.Text == "1", "the records and their page");
             Assert.Equal(new[] { "0", "RECEIVE", "123", "DATA", "2.0A", "3", "11 22 33 ", "2026/12/14 10:30:45", "1" }, Row(Grid, 0));
             Assert.Equal(new[] { "1", "TRANSMIT", "18FF0001", "DATA", "2.0B", "8", "00 01 02 03 04 05 06 07 " }, Row(Grid, 1).Take(7));
             Assert.Equal(new[] { "2", "RECEIVE", "7FF", "RTR", "2.0A", "0", "Remote Frame" }, Row(Grid, 2).Take(7));
             Assert.Equal(new[] { "3", "EVENT", "00000005", "ERROR", "Other", "2", "AA BB " }, Row(Grid, 3).Take(7));
             Assert.Equal("66051", Row(Grid, 3)[8]);
-            Assert.Equal("1", Find<ToolStripTextBox>("txptxtRxCAN1_Page").Text);
             Assert.Equal("of { 1 }", Find<ToolStripLabel>("tsplblRxCAN1_TPage").Text);
         }
 
