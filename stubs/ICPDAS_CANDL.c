@@ -1,6 +1,6 @@
 /*
  * Stand-in for the native CAN-Logger driver ICPDAS_CANDL.dll and the devices behind it, which are
- * not on this machine. It holds the calls that 001_CANDLNet/src/CAN_DL.cs imports and no others:
+ * not on this machine. It holds the calls that CAN_DL_Net/CAN_DL.cs imports and no others:
  *   - two loggers on USB: PID 0x0205 with one CAN port, PID 0x0206 with two ports on one bus;
  *   - per port: enable and silent mode, baud switch, user-defined rate and sample point, ID filter,
  *     a receive FIFO and the CAN error counters;
