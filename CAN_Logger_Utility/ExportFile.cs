@@ -139,7 +139,6 @@ namespace CAN_Logger_Utility
             // thread on the same fields. They are re-enabled at the end of every path except when
             // an exception escapes before the try block.
             SetButton_Enable(false);
-            Int32 FileCount;
             if (File.Exists(SrcFileLoc) && (DstFileLoc != ""))
             {
                 FileStream SreamIn = new FileStream(SrcFileLoc, FileMode.Open, FileAccess.Read);

@@ -67,7 +67,6 @@ namespace CAN_Logger_Utility
                     string sCANx_Data;
                     string sCANx_TimeStamp;
                     uint uiCANx_CountID;
-                    uint uiCANx_Count;
                     byte ucCANx_DLC;
                     uint uiAddrCFileDataBuffidx;
 
@@ -299,7 +298,6 @@ namespace CAN_Logger_Utility
                             byte ucCAN_DLC;
                             uint uiAddrCFileDataBuffidx;
                             uint uiCANx_CountID;
-                            uint uiCANx_Count;
                             uiCANx_CountID = uiCFileDataBuffidx;
                             uiAddrCFileDataBuffidx = 100 + uiCFileDataBuffidx * 24;
                             #region DataArrangements
