@@ -244,9 +244,9 @@ namespace CAN_Logger_Utility
                 }
             }
 
-            // For a device whose PID is 0x205, the port 2 group is disabled and none of its reads
+            // For the one-port CAN-Logger100, the port 2 group is disabled and none of its reads
             // are made, so its controls keep their designer defaults.
-            if (((MainForm)Owner).CANDL_PID[SelectedDevice] == 0x205)
+            if (((MainForm)Owner).CANDL_PID[SelectedDevice] == Global.PID_CANLogger100)
             {
                 gbxCANP2.Enabled = false;
             }

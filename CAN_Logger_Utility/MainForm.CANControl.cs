@@ -81,9 +81,9 @@ namespace CAN_Logger_Utility
                             Status_modeOpen = false;
                         }
                     }
-                    // Product 518 is the two-port device, so only it queries CAN2. For product 517
-                    // the CAN2 mode fields keep whatever values they held before.
-                    if (CANDL_PID[SelectedDevice] == 518)
+                    // The CAN-Logger200 is the two-port device, so only it queries CAN2. For the
+                    // CAN-Logger100 the CAN2 mode fields keep whatever values they held before.
+                    if (CANDL_PID[SelectedDevice] == Global.PID_CANLogger200)
                     {
                         if (Status_modeOpen)
                         {
@@ -124,10 +124,10 @@ namespace CAN_Logger_Utility
                         tspbtnListDevice_Connect.Text = "Disconnect";
                         dgvListDevice.Enabled = false;
                         #endregion
-                        // Product 517 gets one receive thread for CAN1. Here the status thread is
-                        // started only when CAN1 is enabled, and the CAN1 panels are never hidden
+                        // The CAN-Logger100 gets one receive thread for CAN1. Here the status thread
+                        // is started only when CAN1 is enabled, and the CAN1 panels are never hidden
                         // when it is disabled.
-                        if (517 == CANDL_PID[SelectedDevice])          //CANUSB
+                        if (Global.PID_CANLogger100 == CANDL_PID[SelectedDevice])
                         {
                             InitMainForm(MConnMode, (byte)CANDL_Def.SELECT_CAN1);
                             // Define the working thread about CAN1 module.
@@ -160,7 +160,7 @@ namespace CAN_Logger_Utility
                                 }
                             }
                         }
-                        else if (518 == CANDL_PID[SelectedDevice])  //PCANIE
+                        else if (Global.PID_CANLogger200 == CANDL_PID[SelectedDevice])
                         {
                             InitMainForm(MConnMode, (byte)CANDL_Def.SELECT_CAN2);
                             // Define the working thread about CAN1 module.
@@ -246,12 +246,12 @@ namespace CAN_Logger_Utility
                         // The threads are stopped before the device is closed, so no poll loop
                         // calls the driver with a closed handle. Abort on a thread that was never
                         // created throws, and that exception is swallowed.
-                        if (CANDL_PID[SelectedDevice] == 517)           //CANUSB
+                        if (CANDL_PID[SelectedDevice] == Global.PID_CANLogger100)
                         {
                             try { Thread_C1Rx_RTimeDataToDGV.Abort(); }
                             catch { }
                         }
-                        else if (CANDL_PID[SelectedDevice] == 518)      //PCANIE
+                        else if (CANDL_PID[SelectedDevice] == Global.PID_CANLogger200)
                         {
                             try { Thread_C1Rx_RTimeDataToDGV.Abort(); }
                             catch { }
@@ -642,7 +642,7 @@ namespace CAN_Logger_Utility
             {
                 // The device type is read again on every pass from SelectedDevice, not fixed when
                 // the thread starts.
-                if (CANDL_PID[SelectedDevice] == 517)           // for CANUSB
+                if (CANDL_PID[SelectedDevice] == Global.PID_CANLogger100)
                 {
                     i_Ret = ReadCANStatus(DeviceID, (byte)CANDL_Def.SELECT_CAN1);
                     if (i_Ret != 0x0)
@@ -655,7 +655,7 @@ namespace CAN_Logger_Utility
                     }
 
                 }
-                else if (CANDL_PID[SelectedDevice] == 518)      // for PCANIE2
+                else if (CANDL_PID[SelectedDevice] == Global.PID_CANLogger200)
                 {
                     // On the two-port device, CAN2 is read only if CAN1 succeeded, and the 500 ms
                     // gap makes one full pass take about 1.5 s. A CAN1 failure counts as one

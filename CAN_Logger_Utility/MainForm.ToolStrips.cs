@@ -681,7 +681,7 @@ namespace CAN_Logger_Utility
                     string s_Modeltype;
                     // Only PID 0x0205 is labelled as the 100 model; every other PID is shown as
                     // the 200 model.
-                    if (CANDL_PID[i] == 0x0205)  //CAN-Logger 100
+                    if (CANDL_PID[i] == Global.PID_CANLogger100)
                         s_Modeltype = "CAN-Logger100";
                     else
                         s_Modeltype = "CAN-Logger200";

@@ -395,7 +395,7 @@ namespace CAN_Logger_Utility
                     BIDStr = CANDL_BID[i].ToString("X8");
                     // Product ID 0x0205 is shown as the 100 model. Every other product ID the
                     // driver reports is shown as the 200 model.
-                    if (CANDL_PID[i] == 0x0205)
+                    if (CANDL_PID[i] == Global.PID_CANLogger100)
                     {
                         DescStr = "CAN-Logger100";
                     }
