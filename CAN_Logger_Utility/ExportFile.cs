@@ -149,14 +149,14 @@ namespace CAN_Logger_Utility
                 // files of 2 GB or more.
                 SDFileData = BinaryIn.ReadBytes(Convert.ToInt32(SreamIn.Length));
 
-                Byte[] HeaderBytes = new Byte[25];
-                Array.Copy(SDFileData, HeaderBytes, Math.Min(SDFileData.Length, 25));
+                Byte[] HeaderBytes = new Byte[MainForm.SDFile_HeaderStrSize];
+                Array.Copy(SDFileData, HeaderBytes, Math.Min(SDFileData.Length, MainForm.SDFile_HeaderStrSize));
 
                 string FileHeader;
                 FileHeader = System.Text.Encoding.Default.GetString(HeaderBytes);
                 // The first 25 bytes must match this marker exactly. A file shorter than 25 bytes
                 // leaves zero padding in the buffer, so the comparison fails.
-                if (FileHeader == "CAN-Logger_SD_File_Header")
+                if (FileHeader == MainForm.SDFile_Header)
                 {
                     SDFileDataSize = Convert.ToUInt32(SreamIn.Length);
 
@@ -173,7 +173,7 @@ namespace CAN_Logger_Utility
                     // is dropped by the integer division. Example: a 2500-byte file gives (2500 -
                     // 100) / 24 = 100 records. A file shorter than 100 bytes makes the unsigned
                     // subtraction wrap to a huge count.
-                    FWE = ((SDFileDataSize - 100) / 24);
+                    FWE = ((SDFileDataSize - MainForm.SDFile_HeaderSize) / MainForm.SDFile_CANMsgLen);
 
                     // The bar counts blocks of 100 records, plus one so a file with fewer than 100
                     // records still has a nonzero maximum. Example: 250 records give 250 / 100 + 1
@@ -196,7 +196,7 @@ namespace CAN_Logger_Utility
 
                         for (FW_Count = FWS; FW_Count < FWE; FW_Count++)
                         {
-                            Point = 100 + FW_Count * 24;
+                            Point = MainForm.SDFile_HeaderSize + FW_Count * MainForm.SDFile_CANMsgLen;
                             Index = FW_Count;
                             Function = Convert.ToByte((SDFileData[Point + 7]) & 0xFF);
                             switch (Function)

@@ -831,8 +831,8 @@ namespace CAN_Logger_Utility
                 // The header check reads at most the first 25 bytes. A shorter file leaves the
                 // tail of chk_arr as zero bytes, so the decoded string then holds trailing NUL
                 // characters.
-                byte[] chk_arr = new byte[25];
-                Array.Copy(FileData, chk_arr, Math.Min(25, FileData.Length));
+                byte[] chk_arr = new byte[SDFile_HeaderStrSize];
+                Array.Copy(FileData, chk_arr, Math.Min(SDFile_HeaderStrSize, FileData.Length));
                 // Encoding.Default is the system ANSI code page, so the decoded header depends on
                 // the machine's regional settings. It is compared for exact, case-sensitive
                 // equality with SDFile_Header.
@@ -847,7 +847,7 @@ namespace CAN_Logger_Utility
                     // Example: a 24,000,100-byte file gives (24,000,100 - 100) / 12,000,000 = 2
                     // pages, and one byte more gives 3. The divisor is a double so the division is
                     // not truncated before Math.Ceiling.
-                    CAN1RxDGVMaxPageNum = Convert.ToUInt32(Math.Ceiling(((fs.Length - 100) / 12000000d)));
+                    CAN1RxDGVMaxPageNum = Convert.ToUInt32(Math.Ceiling(((fs.Length - SDFile_HeaderSize) / 12000000d)));
                     // Only page 1 is loaded here, whatever page number was typed in the toolbar
                     // box before the file was opened.
                     LoadCAN1RxPage(1);

@@ -44,7 +44,7 @@ namespace CAN_Logger_Utility
             {
                 // The last page runs to the final whole record in the file. Trailing bytes shorter
                 // than 24 are ignored by the integer division.
-                uiLastCFileDataBuffidx = (CAN1RxSDFileDataSize - 100) / 24;
+                uiLastCFileDataBuffidx = (CAN1RxSDFileDataSize - SDFile_HeaderSize) / SDFile_CANMsgLen;
             }
 
 
@@ -71,7 +71,7 @@ namespace CAN_Logger_Utility
                     uint uiAddrCFileDataBuffidx;
 
                     // Absolute byte offset of this record's first byte in the file buffer.
-                    uiAddrCFileDataBuffidx = 100 + uiCFileDataBuffidx * 24;
+                    uiAddrCFileDataBuffidx = SDFile_HeaderSize + uiCFileDataBuffidx * SDFile_CANMsgLen;
 
                     // The shown row number is the record's index across the whole file, not its
                     // position within the page.
@@ -207,9 +207,9 @@ namespace CAN_Logger_Utility
 #endregion
                     // The progress bar is updated only every 2,000 records, to limit calls to the
                     // UI.
-                    if ((uiCFileDataBuffidx - uiFirstCFileDataBuffidx) % 2000 == 0)
+                    if ((uiCFileDataBuffidx - uiFirstCFileDataBuffidx) % PBar_DisplayCnt == 0)
                     {
-                        SetCANRxToolspPB_Value(1,(int)((uiCFileDataBuffidx - uiFirstCFileDataBuffidx) / 2000));
+                        SetCANRxToolspPB_Value(1,(int)((uiCFileDataBuffidx - uiFirstCFileDataBuffidx) / PBar_DisplayCnt));
                     }
 
                 }
@@ -258,12 +258,12 @@ namespace CAN_Logger_Utility
                 // The file stays in a local buffer until its header passes, so a rejected file
                 // leaves the shared buffer with the size and pages it belongs to.
                 Byte[] FileData = Rx_LoadDataStream.ReadBytes((int)Rx_LoadfileStream.Length);
-                Byte[] Header = new Byte[25];
+                Byte[] Header = new Byte[SDFile_HeaderStrSize];
 
                 // The first 25 bytes must equal SDFile_Header, decoded with the system default
                 // code page. Any other file is rejected before it is decoded; a file shorter than
                 // 25 bytes leaves zero padding, so it fails the comparison.
-                Array.Copy(FileData, Header, Math.Min(25, FileData.Length));
+                Array.Copy(FileData, Header, Math.Min(SDFile_HeaderStrSize, FileData.Length));
                 string header = System.Text.Encoding.Default.GetString(Header);
 
                 if (header == SDFile_Header)
@@ -278,7 +278,7 @@ namespace CAN_Logger_Utility
 
                     uiFirstCFileDataBuffidx = 0;
                     // Every whole record in the file is scanned, not just one page.
-                    uiLastCFileDataBuffidx = (CAN1RxSDFileDataSize - 100) / 24;
+                    uiLastCFileDataBuffidx = (CAN1RxSDFileDataSize - SDFile_HeaderSize) / SDFile_CANMsgLen;
                     SetCANRxDGV_Initialize(1, false);
                     SetCANRxToolspPB_Style(1, ProgressBarStyle.Blocks);
                     SetCANRxToolspPB_Maximum(1, (int)(uiLastCFileDataBuffidx / PBar_DisplayCnt) + 1);
@@ -299,7 +299,7 @@ namespace CAN_Logger_Utility
                             uint uiAddrCFileDataBuffidx;
                             uint uiCANx_CountID;
                             uiCANx_CountID = uiCFileDataBuffidx;
-                            uiAddrCFileDataBuffidx = 100 + uiCFileDataBuffidx * 24;
+                            uiAddrCFileDataBuffidx = SDFile_HeaderSize + uiCFileDataBuffidx * SDFile_CANMsgLen;
                             #region DataArrangements
                             // The record decoding below matches LoadCAN1RxPage byte for byte. A
                             // change to the record layout has to be made in both places.
@@ -413,9 +413,9 @@ namespace CAN_Logger_Utility
                             // The scratch table is emptied so the next record is tested alone.
                             dtbtemp.Rows.Clear();
 #endregion
-                            if ((uiCFileDataBuffidx - uiFirstCFileDataBuffidx) % 2000 == 0)
+                            if ((uiCFileDataBuffidx - uiFirstCFileDataBuffidx) % PBar_DisplayCnt == 0)
                             {
-                                SetCANRxToolspPB_Value(1,(int)((uiCFileDataBuffidx - uiFirstCFileDataBuffidx) / 2000));
+                                SetCANRxToolspPB_Value(1,(int)((uiCFileDataBuffidx - uiFirstCFileDataBuffidx) / PBar_DisplayCnt));
                             }
                         }
                     }

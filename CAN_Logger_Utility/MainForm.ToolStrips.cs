@@ -265,7 +265,7 @@ namespace CAN_Logger_Utility
         private void tspbtnTxCAN1_Add_Click(object sender, EventArgs e)
         {
             // 设置新增传送栏位是否够用
-            if (CurrCAN1TxAdvModeNum + 1 < 20)
+            if (CurrCAN1TxAdvModeNum + 1 < MaxSuppTxCmdNum)
             {
                 // Add sets bNewDeviceFlag to 0 and Edit sets it to 1; this is the only difference
                 // before the same dialog is shown.
@@ -346,7 +346,7 @@ namespace CAN_Logger_Utility
         private void tspbtnTxCAN2_Add_Click(object sender, EventArgs e)
         {
             // 设置新增传送栏位是否够用
-            if (CurrCAN2TxAdvModeNum + 1 < 20)
+            if (CurrCAN2TxAdvModeNum + 1 < MaxSuppTxCmdNum)
             {
                 this.bNewDeviceFlag = 0;
                 this.bCurrCANPort = 1;
