@@ -394,19 +394,19 @@ namespace CAN_Logger_Utility
             // The RTC returns year, month, day, hour, minute and second in that order, shown as
             // yyyy/MM/dd HH:mm:ss.
             ushort year;
-            byte Tmp1, Tmp2, Tmp3;
-            byte Tmp4, Tmp5;
+            byte month, day, hour;
+            byte min, sec;
             year = 0;
-            Tmp1 = 0; Tmp2 = 0; Tmp3 = 0;
-            Tmp4 = 0; Tmp5 = 0;
+            month = 0; day = 0; hour = 0;
+            min = 0; sec = 0;
             if (BobOK)
             {
-                iRet = CAN_DL.CANDL_GetRTCTime(CANDL_DEVID, out year, out Tmp1, out Tmp2,
-                                               out Tmp3, out Tmp4, out Tmp5);
+                iRet = CAN_DL.CANDL_GetRTCTime(CANDL_DEVID, out year, out month, out day,
+                                               out hour, out min, out sec);
                 if (iRet == 0)
                 {
                     txtRTC.Text = string.Format("{0:D4}/{1:D2}/{2:D2} {3:D2}:{4:D2}:{5:D2}",
-                                                year, Tmp1, Tmp2, Tmp3, Tmp4, Tmp5);
+                                                year, month, day, hour, min, sec);
                 }
                 else
                 {

@@ -23,7 +23,7 @@ namespace CAN_Logger_Utility
         {
             // A flag value of 0 opens the dialog to add a frame. Any other value opens it to edit
             // the item currently selected for the active port.
-            if (((MainForm)this.Owner).bNewDeviceFlag == 0)
+            if (((MainForm)this.Owner).bEditTxFrame == 0)
             {
                 this.Text = "Advanced Transmit Settings (Add)";
                 btnCANTx_Add.Text = "Add";
@@ -37,62 +37,62 @@ namespace CAN_Logger_Utility
             else
             {
                 ushort ModeNo = 0;
-                ushort CANTxModeNum = 0;
+                ushort CANTxModeNo = 0;
                 if (((MainForm)this.Owner).bCurrCANPort == 0)
                 {
                     ModeNo = ((MainForm)this.Owner).CurrCAN1TxAdvModeNum;
-                    CANTxModeNum = ((MainForm)this.Owner).CurrSelectedCAN1TxItem;
+                    CANTxModeNo = ((MainForm)this.Owner).CurrSelectedCAN1TxItem;
                     // Format 0 shows the ID as 3 hex digits and any other format as 8. For
                     // example, 0x123 shows as "123" in format 0 and as "00000123" otherwise. The
                     // format handler enforces the same widths.
-                    if (((MainForm)this.Owner).C_CAN1TxAdvFrame[CANTxModeNum].Fmode == 0)
-                        txtCANTx_FID.Text = ((MainForm)this.Owner).C_CAN1TxAdvFrame[CANTxModeNum].Fid.ToString("X3");
+                    if (((MainForm)this.Owner).C_CAN1TxAdvFrame[CANTxModeNo].Fmode == 0)
+                        txtCANTx_FID.Text = ((MainForm)this.Owner).C_CAN1TxAdvFrame[CANTxModeNo].Fid.ToString("X3");
                     else
-                        txtCANTx_FID.Text = ((MainForm)this.Owner).C_CAN1TxAdvFrame[CANTxModeNum].Fid.ToString("X8");
+                        txtCANTx_FID.Text = ((MainForm)this.Owner).C_CAN1TxAdvFrame[CANTxModeNo].Fid.ToString("X8");
                     // Setting SelectedIndex here raises the type, format and length handlers. The
                     // ID text is filled first on purpose, so the format handler trims or pads the
                     // loaded ID rather than the designer default "000".
-                    cboCANTx_Ftype.SelectedIndex = ((MainForm)this.Owner).C_CAN1TxAdvFrame[CANTxModeNum].Ftype;
-                    cboCANTx_Fmode.SelectedIndex = ((MainForm)this.Owner).C_CAN1TxAdvFrame[CANTxModeNum].Fmode;
+                    cboCANTx_Ftype.SelectedIndex = ((MainForm)this.Owner).C_CAN1TxAdvFrame[CANTxModeNo].Ftype;
+                    cboCANTx_Fmode.SelectedIndex = ((MainForm)this.Owner).C_CAN1TxAdvFrame[CANTxModeNo].Fmode;
                     // This must run after the type is set. The length handler only changes the
                     // data boxes for a DATA frame, so the RTR handler's disabled state is kept.
-                    cboCANTx_Fdlc.SelectedIndex = ((MainForm)this.Owner).C_CAN1TxAdvFrame[CANTxModeNum].Fdlc;
+                    cboCANTx_Fdlc.SelectedIndex = ((MainForm)this.Owner).C_CAN1TxAdvFrame[CANTxModeNo].Fdlc;
 
-                    txtCANTx_Fdata0.Text = ((MainForm)this.Owner).C_CAN1TxAdvFrame[CANTxModeNum].Fdata[0].ToString("X2");
-                    txtCANTx_Fdata1.Text = ((MainForm)this.Owner).C_CAN1TxAdvFrame[CANTxModeNum].Fdata[1].ToString("X2");
-                    txtCANTx_Fdata2.Text = ((MainForm)this.Owner).C_CAN1TxAdvFrame[CANTxModeNum].Fdata[2].ToString("X2");
-                    txtCANTx_Fdata3.Text = ((MainForm)this.Owner).C_CAN1TxAdvFrame[CANTxModeNum].Fdata[3].ToString("X2");
-                    txtCANTx_Fdata4.Text = ((MainForm)this.Owner).C_CAN1TxAdvFrame[CANTxModeNum].Fdata[4].ToString("X2");
-                    txtCANTx_Fdata5.Text = ((MainForm)this.Owner).C_CAN1TxAdvFrame[CANTxModeNum].Fdata[5].ToString("X2");
-                    txtCANTx_Fdata6.Text = ((MainForm)this.Owner).C_CAN1TxAdvFrame[CANTxModeNum].Fdata[6].ToString("X2");
-                    txtCANTx_Fdata7.Text = ((MainForm)this.Owner).C_CAN1TxAdvFrame[CANTxModeNum].Fdata[7].ToString("X2");
+                    txtCANTx_Fdata0.Text = ((MainForm)this.Owner).C_CAN1TxAdvFrame[CANTxModeNo].Fdata[0].ToString("X2");
+                    txtCANTx_Fdata1.Text = ((MainForm)this.Owner).C_CAN1TxAdvFrame[CANTxModeNo].Fdata[1].ToString("X2");
+                    txtCANTx_Fdata2.Text = ((MainForm)this.Owner).C_CAN1TxAdvFrame[CANTxModeNo].Fdata[2].ToString("X2");
+                    txtCANTx_Fdata3.Text = ((MainForm)this.Owner).C_CAN1TxAdvFrame[CANTxModeNo].Fdata[3].ToString("X2");
+                    txtCANTx_Fdata4.Text = ((MainForm)this.Owner).C_CAN1TxAdvFrame[CANTxModeNo].Fdata[4].ToString("X2");
+                    txtCANTx_Fdata5.Text = ((MainForm)this.Owner).C_CAN1TxAdvFrame[CANTxModeNo].Fdata[5].ToString("X2");
+                    txtCANTx_Fdata6.Text = ((MainForm)this.Owner).C_CAN1TxAdvFrame[CANTxModeNo].Fdata[6].ToString("X2");
+                    txtCANTx_Fdata7.Text = ((MainForm)this.Owner).C_CAN1TxAdvFrame[CANTxModeNo].Fdata[7].ToString("X2");
 
-                    txtCANTx_Txnum.Text = ((MainForm)this.Owner).C_CAN1TxAdvFrame[CANTxModeNum].TxNum.ToString();
-                    txtCANTx_Txperiod.Text = ((MainForm)this.Owner).C_CAN1TxAdvFrame[CANTxModeNum].Period.ToString();
+                    txtCANTx_Txnum.Text = ((MainForm)this.Owner).C_CAN1TxAdvFrame[CANTxModeNo].TxNum.ToString();
+                    txtCANTx_Txperiod.Text = ((MainForm)this.Owner).C_CAN1TxAdvFrame[CANTxModeNo].Period.ToString();
                 }
                 else
                 {
                     ModeNo = ((MainForm)this.Owner).CurrCAN2TxAdvModeNum;
-                    CANTxModeNum = ((MainForm)this.Owner).CurrSelectedCAN2TxItem;
-                    if (((MainForm)this.Owner).C_CAN2TxAdvFrame[CANTxModeNum].Fmode == 0)
-                        txtCANTx_FID.Text = ((MainForm)this.Owner).C_CAN2TxAdvFrame[CANTxModeNum].Fid.ToString("X3");
+                    CANTxModeNo = ((MainForm)this.Owner).CurrSelectedCAN2TxItem;
+                    if (((MainForm)this.Owner).C_CAN2TxAdvFrame[CANTxModeNo].Fmode == 0)
+                        txtCANTx_FID.Text = ((MainForm)this.Owner).C_CAN2TxAdvFrame[CANTxModeNo].Fid.ToString("X3");
                     else
-                        txtCANTx_FID.Text = ((MainForm)this.Owner).C_CAN2TxAdvFrame[CANTxModeNum].Fid.ToString("X8");
-                    cboCANTx_Ftype.SelectedIndex = ((MainForm)this.Owner).C_CAN2TxAdvFrame[CANTxModeNum].Ftype;
-                    cboCANTx_Fmode.SelectedIndex = ((MainForm)this.Owner).C_CAN2TxAdvFrame[CANTxModeNum].Fmode;
-                    cboCANTx_Fdlc.SelectedIndex = ((MainForm)this.Owner).C_CAN2TxAdvFrame[CANTxModeNum].Fdlc;
+                        txtCANTx_FID.Text = ((MainForm)this.Owner).C_CAN2TxAdvFrame[CANTxModeNo].Fid.ToString("X8");
+                    cboCANTx_Ftype.SelectedIndex = ((MainForm)this.Owner).C_CAN2TxAdvFrame[CANTxModeNo].Ftype;
+                    cboCANTx_Fmode.SelectedIndex = ((MainForm)this.Owner).C_CAN2TxAdvFrame[CANTxModeNo].Fmode;
+                    cboCANTx_Fdlc.SelectedIndex = ((MainForm)this.Owner).C_CAN2TxAdvFrame[CANTxModeNo].Fdlc;
 
-                    txtCANTx_Fdata0.Text = ((MainForm)this.Owner).C_CAN2TxAdvFrame[CANTxModeNum].Fdata[0].ToString("X2");
-                    txtCANTx_Fdata1.Text = ((MainForm)this.Owner).C_CAN2TxAdvFrame[CANTxModeNum].Fdata[1].ToString("X2");
-                    txtCANTx_Fdata2.Text = ((MainForm)this.Owner).C_CAN2TxAdvFrame[CANTxModeNum].Fdata[2].ToString("X2");
-                    txtCANTx_Fdata3.Text = ((MainForm)this.Owner).C_CAN2TxAdvFrame[CANTxModeNum].Fdata[3].ToString("X2");
-                    txtCANTx_Fdata4.Text = ((MainForm)this.Owner).C_CAN2TxAdvFrame[CANTxModeNum].Fdata[4].ToString("X2");
-                    txtCANTx_Fdata5.Text = ((MainForm)this.Owner).C_CAN2TxAdvFrame[CANTxModeNum].Fdata[5].ToString("X2");
-                    txtCANTx_Fdata6.Text = ((MainForm)this.Owner).C_CAN2TxAdvFrame[CANTxModeNum].Fdata[6].ToString("X2");
-                    txtCANTx_Fdata7.Text = ((MainForm)this.Owner).C_CAN2TxAdvFrame[CANTxModeNum].Fdata[7].ToString("X2");
+                    txtCANTx_Fdata0.Text = ((MainForm)this.Owner).C_CAN2TxAdvFrame[CANTxModeNo].Fdata[0].ToString("X2");
+                    txtCANTx_Fdata1.Text = ((MainForm)this.Owner).C_CAN2TxAdvFrame[CANTxModeNo].Fdata[1].ToString("X2");
+                    txtCANTx_Fdata2.Text = ((MainForm)this.Owner).C_CAN2TxAdvFrame[CANTxModeNo].Fdata[2].ToString("X2");
+                    txtCANTx_Fdata3.Text = ((MainForm)this.Owner).C_CAN2TxAdvFrame[CANTxModeNo].Fdata[3].ToString("X2");
+                    txtCANTx_Fdata4.Text = ((MainForm)this.Owner).C_CAN2TxAdvFrame[CANTxModeNo].Fdata[4].ToString("X2");
+                    txtCANTx_Fdata5.Text = ((MainForm)this.Owner).C_CAN2TxAdvFrame[CANTxModeNo].Fdata[5].ToString("X2");
+                    txtCANTx_Fdata6.Text = ((MainForm)this.Owner).C_CAN2TxAdvFrame[CANTxModeNo].Fdata[6].ToString("X2");
+                    txtCANTx_Fdata7.Text = ((MainForm)this.Owner).C_CAN2TxAdvFrame[CANTxModeNo].Fdata[7].ToString("X2");
 
-                    txtCANTx_Txnum.Text = ((MainForm)this.Owner).C_CAN2TxAdvFrame[CANTxModeNum].TxNum.ToString();
-                    txtCANTx_Txperiod.Text = ((MainForm)this.Owner).C_CAN2TxAdvFrame[CANTxModeNum].Period.ToString();
+                    txtCANTx_Txnum.Text = ((MainForm)this.Owner).C_CAN2TxAdvFrame[CANTxModeNo].TxNum.ToString();
+                    txtCANTx_Txperiod.Text = ((MainForm)this.Owner).C_CAN2TxAdvFrame[CANTxModeNo].Period.ToString();
                 }
                 // The title shows the port's CurrCAN1TxAdvModeNum or CurrCAN2TxAdvModeNum, not the
                 // selected item index.
@@ -441,7 +441,7 @@ namespace CAN_Logger_Utility
             // size is owned by MainForm.
             try
             {
-                if (((MainForm)this.Owner).bNewDeviceFlag == 0)
+                if (((MainForm)this.Owner).bEditTxFrame == 0)
                 {
                     ushort ModeNo = 0;
                     if (((MainForm)this.Owner).bCurrCANPort == 0)
@@ -480,7 +480,7 @@ namespace CAN_Logger_Utility
                         // throws, the counter does not move past a half-filled slot.
                         ModeNo++;
                         ((MainForm)this.Owner).CurrCAN1TxAdvModeNum = ModeNo;
-                        ((MainForm)this.Owner).bDeviceModify = 1;
+                        ((MainForm)this.Owner).bTxFrameModify = 1;
                     }
                     else
                     {
@@ -514,7 +514,7 @@ namespace CAN_Logger_Utility
 
                         ModeNo++;
                         ((MainForm)this.Owner).CurrCAN2TxAdvModeNum = ModeNo;
-                        ((MainForm)this.Owner).bDeviceModify = 1;
+                        ((MainForm)this.Owner).bTxFrameModify = 1;
                     }
                 }
                 else
@@ -548,7 +548,7 @@ namespace CAN_Logger_Utility
 
                         ((MainForm)this.Owner).C_CAN1TxAdvFrame[CANTxModeNo].TxNum = Convert.ToUInt32(txtCANTx_Txnum.Text, 10);
                         ((MainForm)this.Owner).C_CAN1TxAdvFrame[CANTxModeNo].Period = Convert.ToUInt32(txtCANTx_Txperiod.Text, 10);
-                        ((MainForm)this.Owner).bDeviceModify = 1;
+                        ((MainForm)this.Owner).bTxFrameModify = 1;
                     }
                     else
                     {
@@ -576,7 +576,7 @@ namespace CAN_Logger_Utility
 
                         ((MainForm)this.Owner).C_CAN2TxAdvFrame[CANTxModeNo].TxNum = Convert.ToUInt32(txtCANTx_Txnum.Text, 10);
                         ((MainForm)this.Owner).C_CAN2TxAdvFrame[CANTxModeNo].Period = Convert.ToUInt32(txtCANTx_Txperiod.Text, 10);
-                        ((MainForm)this.Owner).bDeviceModify = 1;
+                        ((MainForm)this.Owner).bTxFrameModify = 1;
                     }
                 }
             }

@@ -267,32 +267,32 @@ namespace CAN_Logger_Utility
             // 设置新增传送栏位是否够用
             if (CurrCAN1TxAdvModeNum + 1 < MaxSuppTxCmdNum)
             {
-                // Add sets bNewDeviceFlag to 0 and Edit sets it to 1; this is the only difference
+                // Add sets bEditTxFrame to 0 and Edit sets it to 1; this is the only difference
                 // before the same dialog is shown.
-                this.bNewDeviceFlag = 0;
+                this.bEditTxFrame = 0;
                 this.bCurrCANPort = 0;
-                this.bDeviceModify = 0;
+                this.bTxFrameModify = 0;
                 // 若仍有栏位可写下去，则引发该表单
                 FrmTxAdvMode = new FrmTxAdvMode();
                 // ShowDialog is modal, so the lines after it run only once the dialog has closed,
                 // and the dialog can reach this form through Owner.
                 FrmTxAdvMode.Owner = this;
                 FrmTxAdvMode.ShowDialog();
-                // bDeviceModify is cleared before the dialog and tested after it, so a row is
+                // bTxFrameModify is cleared before the dialog and tested after it, so a row is
                 // added only when the dialog set it to 1. It is cleared again so the next dialog
                 // starts from 0.
-                if (this.bDeviceModify == 1)
+                if (this.bTxFrameModify == 1)
                 {
-                    this.bDeviceModify = 0;
+                    this.bTxFrameModify = 0;
                     // The new frame is taken to be the last one, at count - 1. This holds only if
                     // the dialog stored the frame and raised CurrCAN1TxAdvModeNum before setting
-                    // bDeviceModify.
+                    // bTxFrameModify.
                     ushort icurrIndex = (ushort)(this.CurrCAN1TxAdvModeNum - 1);
                     string sNo;
                     string sFid;
                     string sFtype;
                     string sFdata = "";
-                    string sFdlc;
+                    string sFformat;
                     string sTxnum;
                     string sTxperiod;
                     string sTxsend;
@@ -302,14 +302,14 @@ namespace CAN_Logger_Utility
                     {
                         // Fmode 0 prints the ID as 3 hex digits with the "2.0A" label, otherwise
                         // as 8 digits with "2.0B". Fid 0x123 gives "123"; Fid 0x18FF0001 gives
-                        // "18FF0001". The variable named sFdlc holds this label, not a length.
+                        // "18FF0001".
                         sFid = String.Format("{0:X3}", this.C_CAN1TxAdvFrame[icurrIndex].Fid);
-                        sFdlc = "2.0A";
+                        sFformat = "2.0A";
                     }
                     else
                     {
                         sFid = String.Format("{0:X8}", this.C_CAN1TxAdvFrame[icurrIndex].Fid);
-                        sFdlc = "2.0B";
+                        sFformat = "2.0B";
                     }
                     if (this.C_CAN1TxAdvFrame[icurrIndex].Ftype == 0)
                     {
@@ -338,7 +338,7 @@ namespace CAN_Logger_Utility
                     // Values must follow the grid's column order: number, an unchecked box, the
                     // "Send" button caption, ID, type, format label, data, count, period, sent
                     // count.
-                    this.dgvTxCAN1.Rows.Add(sNo, false, "Send", sFid, sFtype, sFdlc, sFdata, sTxnum, sTxperiod, sTxsend);
+                    this.dgvTxCAN1.Rows.Add(sNo, false, "Send", sFid, sFtype, sFformat, sFdata, sTxnum, sTxperiod, sTxsend);
                 }
             }
         }
@@ -348,16 +348,16 @@ namespace CAN_Logger_Utility
             // 设置新增传送栏位是否够用
             if (CurrCAN2TxAdvModeNum + 1 < MaxSuppTxCmdNum)
             {
-                this.bNewDeviceFlag = 0;
+                this.bEditTxFrame = 0;
                 this.bCurrCANPort = 1;
-                this.bDeviceModify = 0;
+                this.bTxFrameModify = 0;
                 // 若仍有栏位可写下去，则引发该表单
                 FrmTxAdvMode = new FrmTxAdvMode();
                 FrmTxAdvMode.Owner = this;
                 FrmTxAdvMode.ShowDialog();
-                if (this.bDeviceModify == 1)
+                if (this.bTxFrameModify == 1)
                 {
-                    this.bDeviceModify = 0;
+                    this.bTxFrameModify = 0;
                     // Same as channel 1: the new frame is assumed to be the last one, at
                     // CurrCAN2TxAdvModeNum - 1.
                     ushort icurrIndex = (ushort)(this.CurrCAN2TxAdvModeNum - 1);
@@ -365,7 +365,7 @@ namespace CAN_Logger_Utility
                     string sFid;
                     string sFtype;
                     string sFdata = "";
-                    string sFdlc;
+                    string sFformat;
                     string sTxnum;
                     string sTxperiod;
                     string sTxsend;
@@ -374,12 +374,12 @@ namespace CAN_Logger_Utility
                     if (this.C_CAN2TxAdvFrame[icurrIndex].Fmode == 0)
                     {
                         sFid = String.Format("{0:X3}", this.C_CAN2TxAdvFrame[icurrIndex].Fid);
-                        sFdlc = "2.0A";
+                        sFformat = "2.0A";
                     }
                     else
                     {
                         sFid = String.Format("{0:X8}", this.C_CAN2TxAdvFrame[icurrIndex].Fid);
-                        sFdlc = "2.0B";
+                        sFformat = "2.0B";
                     }
                     if (this.C_CAN2TxAdvFrame[icurrIndex].Ftype == 0)
                     {
@@ -401,7 +401,7 @@ namespace CAN_Logger_Utility
                     sTxnum = this.C_CAN2TxAdvFrame[icurrIndex].TxNum.ToString();
                     sTxperiod = this.C_CAN2TxAdvFrame[icurrIndex].Period.ToString();
                     sTxsend = this.C_CAN2TxAdvFrame[icurrIndex].SendNum.ToString();
-                    this.dgvTxCAN2.Rows.Add(sNo, false, "Send", sFid, sFtype, sFdlc, sFdata, sTxnum, sTxperiod, sTxsend);
+                    this.dgvTxCAN2.Rows.Add(sNo, false, "Send", sFid, sFtype, sFformat, sFdata, sTxnum, sTxperiod, sTxsend);
                 }
             }
         }
@@ -412,21 +412,21 @@ namespace CAN_Logger_Utility
             // RowEnter stores in CurrSelectedCAN1TxItem.
             if (CurrCAN1TxAdvModeNum > 0)
             {
-                this.bNewDeviceFlag = 1;
+                this.bEditTxFrame = 1;
                 this.bCurrCANPort = 0;
-                this.bDeviceModify = 0;
+                this.bTxFrameModify = 0;
                 FrmTxAdvMode = new FrmTxAdvMode();
                 FrmTxAdvMode.Owner = this;
                 FrmTxAdvMode.ShowDialog();
-                if (this.bDeviceModify == 1)
+                if (this.bTxFrameModify == 1)
                 {
-                    this.bDeviceModify = 0;
+                    this.bTxFrameModify = 0;
                     ushort icurrIndex = this.CurrSelectedCAN1TxItem;
                     string sNo;
                     string sFid;
                     string sFtype;
                     string sFdata = "";
-                    string sFdlc;
+                    string sFformat;
                     string sTxnum;
                     string sTxperiod;
                     string sTxsend;
@@ -444,12 +444,12 @@ namespace CAN_Logger_Utility
                     if (this.C_CAN1TxAdvFrame[icurrIndex].Fmode == 0)
                     {
                         sFid = String.Format("{0:X3}", this.C_CAN1TxAdvFrame[icurrIndex].Fid);
-                        sFdlc = "2.0A";
+                        sFformat = "2.0A";
                     }
                     else
                     {
                         sFid = String.Format("{0:X8}", this.C_CAN1TxAdvFrame[icurrIndex].Fid);
-                        sFdlc = "2.0B";
+                        sFformat = "2.0B";
                     }
                     if (this.C_CAN1TxAdvFrame[icurrIndex].Ftype == 0)
                     {
@@ -473,7 +473,7 @@ namespace CAN_Logger_Utility
                     sTxsend = this.C_CAN1TxAdvFrame[icurrIndex].SendNum.ToString();
                     // Updates the existing row in place. The grid row index and the frame array
                     // index must stay the same for this to hit the right row.
-                    this.dgvTxCAN1.Rows[icurrIndex].SetValues(sNo, false, "Send", sFid, sFtype, sFdlc, sFdata, sTxnum, sTxperiod, sTxsend);
+                    this.dgvTxCAN1.Rows[icurrIndex].SetValues(sNo, false, "Send", sFid, sFtype, sFformat, sFdata, sTxnum, sTxperiod, sTxsend);
                     // Clears SendPause once the edited values are on screen.
                     this.C_CAN1TxAdvFrame[icurrIndex].SendPause = 0;
                 }
@@ -484,21 +484,21 @@ namespace CAN_Logger_Utility
         {
             if (CurrCAN2TxAdvModeNum > 0)
             {
-                this.bNewDeviceFlag = 1;
+                this.bEditTxFrame = 1;
                 this.bCurrCANPort = 1;
-                this.bDeviceModify = 0;
+                this.bTxFrameModify = 0;
                 FrmTxAdvMode = new FrmTxAdvMode();
                 FrmTxAdvMode.Owner = this;
                 FrmTxAdvMode.ShowDialog();
-                if (this.bDeviceModify == 1)
+                if (this.bTxFrameModify == 1)
                 {
-                    this.bDeviceModify = 0;
+                    this.bTxFrameModify = 0;
                     ushort icurrIndex = this.CurrSelectedCAN2TxItem;
                     string sNo;
                     string sFid;
                     string sFtype;
                     string sFdata = "";
-                    string sFdlc;
+                    string sFformat;
                     string sTxnum;
                     string sTxperiod;
                     string sTxsend;
@@ -516,12 +516,12 @@ namespace CAN_Logger_Utility
                     if (this.C_CAN2TxAdvFrame[icurrIndex].Fmode == 0)
                     {
                         sFid = String.Format("{0:X3}", this.C_CAN2TxAdvFrame[icurrIndex].Fid);
-                        sFdlc = "2.0A";
+                        sFformat = "2.0A";
                     }
                     else
                     {
                         sFid = String.Format("{0:X8}", this.C_CAN2TxAdvFrame[icurrIndex].Fid);
-                        sFdlc = "2.0B";
+                        sFformat = "2.0B";
                     }
                     if (this.C_CAN2TxAdvFrame[icurrIndex].Ftype == 0)
                     {
@@ -544,7 +544,7 @@ namespace CAN_Logger_Utility
                     sTxperiod = this.C_CAN2TxAdvFrame[icurrIndex].Period.ToString();
                     sTxsend = this.C_CAN2TxAdvFrame[icurrIndex].SendNum.ToString();
                     // Same as channel 1: grid row index and frame array index must match.
-                    this.dgvTxCAN2.Rows[icurrIndex].SetValues(sNo, false, "Send", sFid, sFtype, sFdlc, sFdata, sTxnum, sTxperiod, sTxsend);
+                    this.dgvTxCAN2.Rows[icurrIndex].SetValues(sNo, false, "Send", sFid, sFtype, sFformat, sFdata, sTxnum, sTxperiod, sTxsend);
                     this.C_CAN2TxAdvFrame[icurrIndex].SendPause = 0;
                 }
             }

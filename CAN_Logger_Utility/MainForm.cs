@@ -58,12 +58,12 @@ namespace CAN_Logger_Utility
         public CANTxFrameMode[] C_CAN2TxAdvFrame = new CANTxFrameMode[MaxSuppTxCmdNum];
         private FrmTxAdvMode FrmTxAdvMode;
 
-        public byte bNewDeviceFlag = 0;
+        public byte bEditTxFrame = 0;
         public byte bCurrCANPort = 0;
 
         public ushort CurrSelectedCAN1TxItem = 0;
         public ushort CurrSelectedCAN2TxItem = 0;
-        public byte bDeviceModify = 0;
+        public byte bTxFrameModify = 0;
     
         public ushort CurrCAN1TxAdvModeNum = 0;
         public ushort CurrCAN2TxAdvModeNum = 0;
